@@ -1,0 +1,9 @@
+/// <summary>
+/// Line is 0 and is therefore the default.
+/// </summary>
+internal enum ChartSeriesKind
+{
+    Line,
+    Bar,
+    Candle,
+}

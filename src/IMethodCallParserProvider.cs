@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+internal interface IMethodCallParserProvider
+{
+    IReadOnlyList<IMethodCallNodeParser> CreateMethodCallNodeParsers();
+}

@@ -1,0 +1,6 @@
+using MileNia.Logic.Engine.Tasking.ScriptElements;
+
+internal interface IScriptFactory
+{
+    IScript NewScript();
+}

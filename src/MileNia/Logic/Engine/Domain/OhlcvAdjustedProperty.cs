@@ -1,0 +1,14 @@
+namespace MileNia.Logic.Engine.Domain
+{
+    /// <summary>
+    /// Implicit numbering: inserting a member shifts the numbers after it.
+    /// </summary>
+    public enum OhlcvAdjustedProperty
+    {
+        AdjustedOpen,
+        AdjustedHigh,
+        AdjustedLow,
+        AdjustedClose,
+        Volume
+    }
+}

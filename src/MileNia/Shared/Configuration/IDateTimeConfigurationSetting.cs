@@ -1,0 +1,6 @@
+namespace MileNia.Shared.Configuration;
+
+public interface IDateTimeConfigurationSetting
+{
+    DateTime Value { get; set; }
+}

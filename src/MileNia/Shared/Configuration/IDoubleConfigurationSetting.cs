@@ -1,0 +1,6 @@
+namespace MileNia.Shared.Configuration;
+
+public interface IDoubleConfigurationSetting
+{
+    double Value { get; set; }
+}

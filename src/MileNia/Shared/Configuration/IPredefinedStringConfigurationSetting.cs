@@ -1,0 +1,6 @@
+namespace MileNia.Shared.Configuration;
+
+public interface IPredefinedStringConfigurationSetting
+{
+    string Value { get; set; }
+}

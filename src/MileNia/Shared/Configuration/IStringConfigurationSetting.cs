@@ -1,0 +1,6 @@
+namespace MileNia.Shared.Configuration;
+
+public interface IStringConfigurationSetting
+{
+    string Value { get; set; }
+}

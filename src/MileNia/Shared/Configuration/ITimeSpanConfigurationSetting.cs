@@ -1,0 +1,6 @@
+namespace MileNia.Shared.Configuration;
+
+public interface ITimeSpanConfigurationSetting
+{
+    TimeSpan Value { get; set; }
+}

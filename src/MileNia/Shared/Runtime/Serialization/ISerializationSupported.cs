@@ -1,0 +1,6 @@
+namespace MileNia.Shared.Runtime.Serialization;
+
+public interface ISerializationSupported
+{
+    void Serialize(SerializationStreamWriter writer);
+}

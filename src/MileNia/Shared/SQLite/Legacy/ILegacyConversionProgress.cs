@@ -1,0 +1,6 @@
+namespace MileNia.Shared.SQLite.Legacy;
+
+public interface ILegacyConversionProgress
+{
+    double PercentageCompleted { get; }
+}
