@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using MileNia.Shared.Diagnostics;
 using MileNia.Shared.Timers;
+using ITimer = MileNia.Shared.Timers.ITimer;
 
 /// <summary>
 /// Time, timers and stopwatches sit behind one interface, so callers can be given a fixed clock.

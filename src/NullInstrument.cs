@@ -33,13 +33,13 @@ internal sealed class NullInstrument : IInstrument, IValidatable, IObservable, I
     public DateTime LatestTradingDate => DateTime.MinValue;
     public DateTime RemoteFirstTradingDate => DateTime.MinValue;
     public DateTime RemoteLatestTradingDate => DateTime.MinValue;
-    public InstrumentDataProvider DefaultProvider => InstrumentDataProvider.None;
+    public InstrumentDataProvider DefaultProvider => InstrumentDataProvider.Unknown;
     public InstrumentDelistReason DelistReason => InstrumentDelistReason.Other;
-    public InstrumentSourceStatus Status => InstrumentSourceStatus.Active;
+    public InstrumentSourceStatus Status => InstrumentSourceStatus.Listed;
 
     #region IInstrument
 
-    public InstrumentDataType DataType => InstrumentDataType.Price;
+    public InstrumentDataType DataType => InstrumentDataType.Default;
     public string Symbol => string.Empty;
     public int HistoricSymbolIndex => 0;
     public string Description => string.Empty;

@@ -19,8 +19,8 @@ internal sealed class NullStrategyInstrument : IStrategyInstrument
     public ITickSizePilotGroup TickSizePilotGroup => null;
     public int LocalInstrumentId => 0;
     public int? RemoteInstrumentId => null;
-    public InstrumentDataType DataType => InstrumentDataType.Price;
-    public InstrumentDataProvider DefaultProvider => InstrumentDataProvider.None;
+    public InstrumentDataType DataType => InstrumentDataType.Default;
+    public InstrumentDataProvider DefaultProvider => InstrumentDataProvider.Unknown;
     public bool HasPriceData => false;
     public bool IsPseudoIntradayData => false;
     public bool IsPseudoInvertedData => false;
@@ -37,7 +37,7 @@ internal sealed class NullStrategyInstrument : IStrategyInstrument
     public IDataAvailabilitySchedule DataAvailabilitySchedule => throw new NotSupportedException();
     public IEquityType EquityType => NullInstrument.Default.EquityType;
     public ICurrency Currency => NullInstrument.Default.Currency;
-    public InstrumentSourceStatus Status => InstrumentSourceStatus.Unknown;
+    public InstrumentSourceStatus Status => InstrumentSourceStatus.Unverified;
     public int PricePrecision => 0;
 
     public bool IsValid => false;

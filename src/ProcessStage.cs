@@ -12,4 +12,6 @@ internal enum ProcessStage
     Stage3 = 3,
     Stage4 = 4,
     Stage5 = 5,
+    Progress = 6,
+    Completed = 7,
 }

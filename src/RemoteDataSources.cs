@@ -38,7 +38,7 @@ internal static class RemoteDataSources
             (d) => d.ReadAvailableInstruments<InstrumentEntity>()));
 
         result.Add(new RemoteDataSync<HistoricCotDataEntity>(
-            RemoteDataType.CotData, 
+            RemoteDataType.HistoricCotData, 
             () => repositories.HistoricCotDataEntityRepository, 
             (d) => d.ReadCotData<HistoricCotDataEntity>()));
 
@@ -63,7 +63,7 @@ internal static class RemoteDataSources
             (d) => d.ReadLicensedStrategies<SerializedLicensedStrategyEntity>()));
 
         result.Add(new RemoteDataSync<PortfolioEntity>(
-            RemoteDataType.Portfolio,
+            RemoteDataType.Portfolios,
             () => applicationContext.Resolve<IPortfolioRepository>(),
             (d) => PortfolioReader.ReadPortfolio(d, repositories.InstrumentEntityRepository)));
 
@@ -72,7 +72,7 @@ internal static class RemoteDataSources
             () =>  repositories.IndicatorDataSourceEntityRepository,
             (d) => IndicatorDataSourceReader.ReadIndicatorDataSources(d, metaDataIOService, instrumentMapper)));
 
-        result.Add(CreateRemoteDataSync(RemoteDataType.IndicatorData));
+        result.Add(CreateRemoteDataSync(RemoteDataType.HistoricIndicatorData));
 
         result.Add(new RemoteDataSync<InstrumentHistoricDataConfigurationEntity>(
             RemoteDataType.InstrumentHistoricDataConfigurations, 

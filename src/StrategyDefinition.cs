@@ -126,7 +126,7 @@ internal sealed class StrategyDefinition : IStrategyRuleBased
 
     public IStrategyInstrument Instrument => NullStrategyInstrument.Default;
 
-    public StrategyType StrategyType => StrategyType.Standard;
+    public StrategyType StrategyType => StrategyType.Basic;
 
     public StrategyBacktestMode StrategyBacktestMode { get; set; }
 

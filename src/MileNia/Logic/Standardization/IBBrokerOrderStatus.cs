@@ -38,6 +38,21 @@ namespace MileNia.Logic.Standardization
         /// <summary>
         /// Custom value
         /// </summary>
-        Rejected = 7
+        Rejected = 7,
+
+        /// <summary>
+        /// IB value
+        /// </summary>
+        PendingCancel = 8,
+
+        /// <summary>
+        /// IB value
+        /// </summary>
+        ApiCancelled = 9,
+
+        /// <summary>
+        /// Custom value
+        /// </summary>
+        Unknown = 10
     }
 }

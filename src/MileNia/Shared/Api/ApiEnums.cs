@@ -56,6 +56,21 @@ namespace MileNia.Shared.Api
 
       [Description("trading date data")]
       TradingDateData = 17,
+
+      [Description("stream maintenance")]
+      StreamMaintenance = 18,
+
+      [Description("licensed instrument updates")]
+      LicensedInstrumentUpdates = 19,
+
+      [Description("stream summaries")]
+      StreamSummaries = 20,
+
+      [Description("indicator data sources")]
+      IndicatorDataSources = 21,
+
+      [Description("bollinger band watcher")]
+      BollingerBandWatcher = 22,
    }
 
    /// <summary>

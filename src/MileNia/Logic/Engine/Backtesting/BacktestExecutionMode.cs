@@ -8,4 +8,6 @@ public enum BacktestExecutionMode
     UserInitiatedBacktest,
 
     UnattendedBacktest,
+
+    TradeSimulation,
 }

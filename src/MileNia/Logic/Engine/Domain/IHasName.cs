@@ -1,5 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
-using IGuardClauses = Ardalis.GuardClauses.IGuardClauses;
+using IGuardClauses = Ardalis.GuardClauses.IGuardClause;
 
 namespace MileNia.Logic.Engine.Domain;
 

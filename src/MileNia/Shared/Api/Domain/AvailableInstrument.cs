@@ -19,6 +19,7 @@ namespace MileNia.Shared.Api.Domain
       Duplicate,
       UseCsiAlternative,
       BadData,
+      Other,
    }
 
    /// <summary>

@@ -1,0 +1,4 @@
+internal static class BacktestFlags
+{
+    internal static int GetStateCode(int stateCode) => stateCode;
+}

@@ -1,0 +1,5 @@
+namespace MileNia.Client.Configurations;
+
+internal sealed class UpdateInfo
+{
+}

@@ -1,0 +1,5 @@
+namespace MileNia.Logic.DataAccess.Entities;
+
+internal interface ISystemSettingEntityRepository
+{
+}

@@ -1,0 +1,5 @@
+namespace MileNia.Logic.DataAccess.Entities;
+
+public sealed class TradingStrategyConfigurationEntity
+{
+}

@@ -1,0 +1,5 @@
+namespace MileNia.Logic.DataAccess.Repositories;
+
+public sealed class StrategyCopyResult
+{
+}

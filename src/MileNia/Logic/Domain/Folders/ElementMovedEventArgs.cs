@@ -1,0 +1,5 @@
+namespace MileNia.Logic.Domain.Folders;
+
+public sealed class ElementMovedEventArgs<TElement> : EventArgs
+{
+}

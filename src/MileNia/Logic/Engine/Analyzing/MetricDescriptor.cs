@@ -1,0 +1,5 @@
+namespace MileNia.Logic.Engine.Analyzing;
+
+public sealed class MetricDescriptor
+{
+}

@@ -1,0 +1,11 @@
+using MileNia.Logic.Engine.Domain;
+using MileNia.Logic.Engine.FeatureBundles;
+
+namespace MileNia.Logic.Engine.Analyzing;
+
+internal sealed class StrategyMetrics : IFitnessCalculator
+{
+    internal StrategyMetrics(IStrategyBasic strategy)
+    {
+    }
+}

@@ -1,0 +1,5 @@
+namespace MileNia.Logic.Engine.Backtesting;
+
+internal sealed class BacktestResultDtoBuilderException : Exception
+{
+}

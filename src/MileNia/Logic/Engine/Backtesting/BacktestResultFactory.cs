@@ -1,0 +1,8 @@
+using MileNia.Logic.Engine.Domain;
+
+namespace MileNia.Logic.Engine.Backtesting;
+
+internal sealed class BacktestResultFactory
+{
+    internal IBacktestResult CreateBacktestResult(IStrategyRuleBasedSnapshot strategySnapshot, IBacktestDateRange dateRange, EmptyBacktestData data) => throw new NotImplementedException();
+}

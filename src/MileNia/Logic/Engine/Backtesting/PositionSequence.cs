@@ -1,0 +1,8 @@
+namespace MileNia.Logic.Engine.Backtesting;
+
+internal sealed class PositionSequence
+{
+    public PositionSequence(int start)
+    {
+    }
+}

@@ -1,0 +1,5 @@
+namespace MileNia.Logic.Engine.Backtesting;
+
+public sealed class WeightedInstrument
+{
+}

@@ -1,0 +1,5 @@
+namespace MileNia.Logic.Engine.DataIO.Entities;
+
+public sealed class StrategyEntity
+{
+}

@@ -1,0 +1,5 @@
+namespace MileNia.Logic.Engine.Domain;
+
+public sealed class PositionSummaryDataItem
+{
+}

@@ -1,0 +1,8 @@
+namespace MileNia.Logic.Engine;
+
+internal enum ErrorCodes
+{
+    UnableToCreateFolder,
+    AttemptedCreatingSubfolderInProtectedFolder,
+    InvalidFolderPath,
+}

@@ -1,0 +1,5 @@
+namespace MileNia.Logic.Engine.FeatureBundles;
+
+internal interface IFitnessCalculator
+{
+}

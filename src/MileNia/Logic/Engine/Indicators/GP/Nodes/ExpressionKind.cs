@@ -1,0 +1,7 @@
+namespace MileNia.Logic.Engine.Indicators.GP.Nodes;
+
+internal enum ExpressionKind
+{
+    ConditionalExpression,
+    SharedExpression,
+}

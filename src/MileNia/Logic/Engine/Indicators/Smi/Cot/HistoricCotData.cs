@@ -1,0 +1,5 @@
+namespace MileNia.Logic.Engine.Indicators.Smi.Cot;
+
+public sealed class HistoricCotData
+{
+}

@@ -1,0 +1,5 @@
+namespace MileNia.Logic.Engine.Indicators.Smi;
+
+public sealed class Period
+{
+}

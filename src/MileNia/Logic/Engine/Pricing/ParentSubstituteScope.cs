@@ -1,0 +1,5 @@
+namespace MileNia.Logic.Engine.Pricing;
+
+internal enum ParentSubstituteScope
+{
+}

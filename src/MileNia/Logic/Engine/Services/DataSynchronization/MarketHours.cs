@@ -1,0 +1,5 @@
+namespace MileNia.Logic.Engine.Services.DataSynchronization;
+
+public sealed class MarketHours
+{
+}

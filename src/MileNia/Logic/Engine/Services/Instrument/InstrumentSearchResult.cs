@@ -1,0 +1,5 @@
+namespace MileNia.Logic.Engine.Services.Instrument;
+
+internal sealed class InstrumentSearchResult
+{
+}

@@ -1,0 +1,5 @@
+namespace MileNia.Logic.Engine.StrategyRules.EnterPositionReplacementRules;
+
+public enum StrategyEnterPositionReplacementRuleType
+{
+}

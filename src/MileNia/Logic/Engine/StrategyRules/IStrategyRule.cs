@@ -1,0 +1,5 @@
+namespace MileNia.Logic.Engine.StrategyRules;
+
+public interface IStrategyRule
+{
+}

@@ -1,0 +1,5 @@
+namespace MileNia.Logic.Engine.StrategyRules;
+
+internal interface IStrategyRuleWorker
+{
+}

@@ -1,0 +1,5 @@
+namespace MileNia.Logic.Engine.StrategyRules.SystemRules;
+
+public enum StrategySystemRuleType
+{
+}

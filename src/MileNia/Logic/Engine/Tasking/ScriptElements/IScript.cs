@@ -1,0 +1,5 @@
+namespace MileNia.Logic.Engine.Tasking.ScriptElements;
+
+internal interface IScript
+{
+}

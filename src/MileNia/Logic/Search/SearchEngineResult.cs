@@ -1,0 +1,5 @@
+namespace MileNia.Logic.Search;
+
+public sealed class SearchEngineResult
+{
+}

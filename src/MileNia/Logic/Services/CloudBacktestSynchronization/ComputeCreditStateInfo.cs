@@ -1,0 +1,5 @@
+namespace MileNia.Logic.Services.CloudBacktestSynchronization;
+
+public sealed class ComputeCreditStateInfo
+{
+}

@@ -1,0 +1,5 @@
+namespace MileNia.Logic.Services.Configuration;
+
+internal sealed class ConfigurationSettings<TSystemPreference, TUserPreference>
+{
+}

@@ -1,0 +1,5 @@
+namespace MileNia.Logic.Services.IBIntegration;
+
+internal interface ITwsSignalMonitor
+{
+}

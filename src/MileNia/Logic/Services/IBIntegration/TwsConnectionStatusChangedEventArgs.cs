@@ -1,0 +1,5 @@
+namespace MileNia.Logic.Services.IBIntegration;
+
+internal sealed class TwsConnectionStatusChangedEventArgs : EventArgs
+{
+}

@@ -1,0 +1,5 @@
+namespace MileNia.Logic.Services.IBIntegration;
+
+public sealed class TwsManagedAccountsEventArgs : EventArgs
+{
+}

@@ -1,0 +1,5 @@
+namespace MileNia.Logic.Services.Trading;
+
+public sealed class StrategyTradeModeInheritanceViewer
+{
+}

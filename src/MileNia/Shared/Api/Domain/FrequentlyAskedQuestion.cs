@@ -1,0 +1,5 @@
+namespace MileNia.Shared.Api.Domain;
+
+internal sealed class FrequentlyAskedQuestion
+{
+}

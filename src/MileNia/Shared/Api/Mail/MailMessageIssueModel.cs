@@ -1,0 +1,5 @@
+namespace MileNia.Shared.Api.Mail;
+
+internal sealed class MailMessageIssueModel
+{
+}

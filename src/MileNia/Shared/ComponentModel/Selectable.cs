@@ -1,0 +1,5 @@
+namespace MileNia.Shared.ComponentModel;
+
+public sealed class Selectable<T>
+{
+}

@@ -1,0 +1,5 @@
+namespace MileNia.Shared.ComponentModel.TypeModels;
+
+public sealed class RangeTypeSearchDefaults<T>
+{
+}

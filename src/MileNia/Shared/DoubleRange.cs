@@ -1,0 +1,5 @@
+namespace MileNia.Shared;
+
+public sealed class DoubleRange
+{
+}

@@ -1,0 +1,5 @@
+namespace MileNia.Shared.Email;
+
+internal sealed class EmailAddress
+{
+}

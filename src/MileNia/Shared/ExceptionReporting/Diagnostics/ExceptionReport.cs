@@ -1,0 +1,5 @@
+namespace MileNia.Shared.ExceptionReporting.Diagnostics;
+
+public sealed class ExceptionReport
+{
+}

@@ -1,0 +1,5 @@
+namespace MileNia.Shared.ExceptionReporting;
+
+public sealed class LicenseInfo
+{
+}

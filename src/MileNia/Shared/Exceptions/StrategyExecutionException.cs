@@ -1,0 +1,5 @@
+namespace MileNia.Shared.Exceptions;
+
+internal sealed class StrategyExecutionException : Exception
+{
+}

@@ -1,0 +1,5 @@
+namespace MileNia.Shared.Messaging;
+
+public sealed class ProgressLogLine
+{
+}

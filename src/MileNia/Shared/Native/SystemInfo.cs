@@ -1,0 +1,5 @@
+namespace MileNia.Shared.Native;
+
+public sealed class SystemInfo
+{
+}

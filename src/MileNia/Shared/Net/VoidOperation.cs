@@ -1,0 +1,5 @@
+namespace MileNia.Shared.Net;
+
+public sealed class VoidOperation
+{
+}

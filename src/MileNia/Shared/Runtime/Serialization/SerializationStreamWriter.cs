@@ -1,0 +1,5 @@
+namespace MileNia.Shared.Runtime.Serialization;
+
+public sealed class SerializationStreamWriter
+{
+}

@@ -1,0 +1,5 @@
+namespace MileNia.Shared.SQLite.Maintenance;
+
+public abstract class ScriptBase
+{
+}

@@ -1,0 +1,5 @@
+namespace MileNia.Shared.Security.Cryptography;
+
+public sealed class CryptoTransformFactory
+{
+}

@@ -1,0 +1,5 @@
+namespace MileNia.Shared.Security.Licensing;
+
+public sealed class LicenseValidationContext
+{
+}

@@ -1,0 +1,5 @@
+namespace MileNia.Shared.Timers;
+
+public sealed class DailySchedule
+{
+}

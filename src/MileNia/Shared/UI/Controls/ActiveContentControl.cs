@@ -1,0 +1,10 @@
+using System.Windows.Controls;
+
+namespace MileNia.Shared.UI.Controls;
+
+/// <summary>
+/// Hosts the view of the active item of a screen.
+/// </summary>
+internal class ActiveContentControl : ContentControl
+{
+}

@@ -1,0 +1,5 @@
+namespace MileNia.Shared.UI.InteractionRequest;
+
+public sealed class InteractionRequestedEventArgs : EventArgs
+{
+}

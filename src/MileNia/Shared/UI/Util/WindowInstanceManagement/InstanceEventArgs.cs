@@ -1,0 +1,5 @@
+namespace MileNia.Shared.UI.Util.WindowInstanceManagement;
+
+public sealed class InstanceEventArgs : EventArgs
+{
+}

@@ -1,0 +1,5 @@
+namespace MileNia.Shared.Yahoo.DataContracts;
+
+public sealed class AvailableYahooInstrument
+{
+}

@@ -1,0 +1,5 @@
+namespace MileNia.UI.Common;
+
+public sealed class NodeEventArgs : EventArgs
+{
+}

@@ -1,0 +1,5 @@
+namespace MileNia.UI.Common.Views;
+
+public interface IStrategyRuleViewModel
+{
+}

@@ -1,0 +1,5 @@
+namespace MileNia.UI.Views.Strategies.Content;
+
+public sealed class StrategyManagementFolderViewModel
+{
+}

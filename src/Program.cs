@@ -1,0 +1,32 @@
+using MileNia.Logic.Context;
+using MileNia.Shared;
+using MileNia.Shared.ExceptionReporting;
+using MileNia.Shared.Exceptions;
+
+internal static class Program
+{
+    private static async Task<int> Main(string[] args)
+    {
+        var options = new CommandLineOptions(args);
+
+        using var applicationContext = ApplicationContext.Create(PBEnvironment.FromEnvironmentVariables());
+
+        var exceptionReportingService = applicationContext.Resolve<IExceptionReportingService>();
+        AppDomain.CurrentDomain.UnhandledException += (_, eventArgs) => exceptionReportingService.HandleUnhandledExceptionAsync(eventArgs).GetAwaiter().GetResult();
+        TaskScheduler.UnobservedTaskException += (_, eventArgs) =>
+        {
+            exceptionReportingService.HandleUnhandledExceptionAsync(eventArgs.Exception).GetAwaiter().GetResult();
+            eventArgs.SetObserved();
+        };
+
+        // Ctrl+C, or an error handler shutting the program down, stops the steps below.
+        using var stop = CancellationTokenSource.CreateLinkedTokenSource(ExceptionHandlerBase.ShutdownRequested);
+        Console.CancelKeyPress += (_, eventArgs) =>
+        {
+            eventArgs.Cancel = true;
+            stop.Cancel();
+        };
+
+        return Environment.ExitCode;
+    }
+}

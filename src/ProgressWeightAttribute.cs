@@ -1,0 +1,7 @@
+[AttributeUsage(AttributeTargets.Field)]
+internal sealed class ProgressWeightAttribute : Attribute
+{
+    internal ProgressWeightAttribute(int weight)
+    {
+    }
+}
