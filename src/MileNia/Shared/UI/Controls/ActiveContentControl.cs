@@ -5,6 +5,6 @@ namespace MileNia.Shared.UI.Controls;
 /// <summary>
 /// Hosts the view of the active item of a screen.
 /// </summary>
-internal class ActiveContentControl : ContentControl
+public class ActiveContentControl : ContentControl
 {
 }

@@ -1,5 +1,5 @@
 namespace MileNia.UI.Common.Controls.Tree;
 
-internal sealed class TreeListCollection<T>
+public sealed class TreeListCollection<T>
 {
 }

@@ -1,5 +1,5 @@
 namespace MileNia.UI.Common.Controls.Tree;
 
-internal sealed class TreeNode<TBranch, TLeaf>
+public sealed class TreeNode<TBranch, TLeaf>
 {
 }
