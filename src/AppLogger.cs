@@ -6,10 +6,11 @@ using NLog.Targets;
 /// <summary>
 /// Logs through NLog to the console and to MileNia.log in the data folder.
 /// </summary>
-internal sealed class AppLogger : IAppLogger
+internal sealed class AppLogger : IAppLogger, IDisposable
 {
     private const string Layout = "${longdate} ${level:uppercase=true} ${message}${onexception:${newline}${exception:format=tostring}}";
 
+    private readonly LogFactory logFactory;
     private readonly Logger logger;
 
     internal AppLogger(IPBEnvironment environment)
@@ -17,8 +18,11 @@ internal sealed class AppLogger : IAppLogger
         var configuration = new LoggingConfiguration();
         configuration.AddRule(LogLevel.Info, LogLevel.Fatal, new ConsoleTarget("console") { Layout = Layout });
         configuration.AddRule(LogLevel.Debug, LogLevel.Fatal, new FileTarget("file") { FileName = Path.Combine(environment.DataPath, "MileNia.log"), Layout = Layout });
-        logger = new LogFactory { Configuration = configuration }.GetLogger("MileNia");
+        logFactory = new LogFactory { Configuration = configuration };
+        logger = logFactory.GetLogger("MileNia");
     }
+
+    public void Dispose() => logFactory.Dispose();
 
     public void Fatal(string message, params object[] parameters) => logger.Fatal(message, parameters);
     public void Fatal(Exception exception, string message, params object[] parameters) => logger.Fatal(exception, message, parameters);

@@ -9,7 +9,9 @@ internal static class Program
     {
         var options = new CommandLineOptions(args);
 
-        using var applicationContext = ApplicationContext.Create(PBEnvironment.FromEnvironmentVariables());
+        // Disposed only at a normal end: an error escaping Main reaches the hooks below after the
+        // steps unwind, and they still log through the context's services.
+        var applicationContext = ApplicationContext.Create(PBEnvironment.FromEnvironmentVariables());
 
         var exceptionReportingService = applicationContext.Resolve<IExceptionReportingService>();
         AppDomain.CurrentDomain.UnhandledException += (_, eventArgs) => exceptionReportingService.HandleUnhandledExceptionAsync(eventArgs).GetAwaiter().GetResult();
@@ -27,6 +29,7 @@ internal static class Program
             stop.Cancel();
         };
 
-        return Environment.ExitCode;
+        applicationContext.Dispose();
+        return ExceptionHandlerBase.ShutdownRequested.IsCancellationRequested ? 1 : 0;
     }
 }

@@ -34,8 +34,6 @@ internal abstract class ExceptionHandlerBase
     {
         await logger.FatalAsync("{0}: {1} (version {2})", caption, message, versionProvider.GetCurrentVersionAsRevisionString());
         await Console.Error.WriteLineAsync($"{caption}{Environment.NewLine}{message}");
-
-        Environment.ExitCode = 1;
         ShutdownSource.Cancel();
     }
 
