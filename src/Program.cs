@@ -1,7 +1,9 @@
 using MileNia.Logic.Context;
+using MileNia.Logic.Services.RemoteData;
 using MileNia.Shared;
 using MileNia.Shared.ExceptionReporting;
 using MileNia.Shared.Exceptions;
+using MileNia.Shared.SQLite;
 
 internal static class Program
 {
@@ -28,6 +30,10 @@ internal static class Program
             eventArgs.Cancel = true;
             stop.Cancel();
         };
+
+        applicationContext.Resolve<SqliteDataStore>().Open();
+
+        await applicationContext.Resolve<RemoteDataSynchronizer>().SynchronizeAsync(RemoteDataSources.CreateRemoteDataSources(applicationContext), stop.Token);
 
         applicationContext.Dispose();
         return ExceptionHandlerBase.ShutdownRequested.IsCancellationRequested ? 1 : 0;

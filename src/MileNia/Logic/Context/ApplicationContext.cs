@@ -1,7 +1,12 @@
 using Autofac;
+using MileNia.Logic.DataAccess.Repositories;
+using MileNia.Logic.Engine.DataIO;
+using MileNia.Logic.Services.RemoteData;
 using MileNia.Shared;
 using MileNia.Shared.ExceptionReporting;
 using MileNia.Shared.Exceptions;
+using MileNia.Shared.Net;
+using MileNia.Shared.SQLite;
 
 namespace MileNia.Logic.Context;
 
@@ -32,6 +37,16 @@ internal sealed class ApplicationContext : IApplicationContext
         builder.Register(c => new FullDiskExceptionHandler(c.Resolve<IApplicationVersionProvider>(), c.Resolve<IAppLogger>())).As<ExceptionHandlerBase>();
         builder.Register(c => new ExceptionReportingService(c.Resolve<IEnumerable<ExceptionHandlerBase>>(), c.Resolve<IPBEnvironment>(), c.Resolve<IApplicationVersionProvider>(), c.Resolve<IAppLogger>()))
             .As<IExceptionReportingService>().SingleInstance();
+
+        builder.Register(c => new SqliteDataStore(c.Resolve<IPBEnvironment>())).AsSelf().SingleInstance();
+        builder.Register(c => new EntityRepositories(c.Resolve<SqliteDataStore>())).As<IEntityRepositories>().SingleInstance();
+        builder.Register(c => c.Resolve<IEntityRepositories>().MetaDataEntityRepository).As<IMetaDataIOService>();
+        builder.Register(c => new InstrumentService(c.Resolve<IEntityRepositories>().InstrumentEntityRepository)).As<IInstrumentService>().SingleInstance();
+        builder.Register(c => new StrategyRepository(c.Resolve<SqliteDataStore>())).As<IStrategyRepository>().SingleInstance();
+        builder.Register(c => new PortfolioRepository(c.Resolve<SqliteDataStore>())).As<IPortfolioRepository>().SingleInstance();
+        builder.Register(c => new ApplicationSettings(c.Resolve<SqliteDataStore>())).As<IApplicationSettings>().SingleInstance();
+        builder.Register(c => new PBApiClient(c.Resolve<IPBEnvironment>())).As<IPBApiClient>().SingleInstance();
+        builder.Register(c => new RemoteDataSynchronizer(c.Resolve<IPBApiClient>(), c.Resolve<IApplicationSettings>(), c.Resolve<IAppLogger>())).AsSelf().SingleInstance();
 
         return new ApplicationContext(builder.Build());
     }

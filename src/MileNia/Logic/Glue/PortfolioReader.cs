@@ -15,15 +15,17 @@ internal static class PortfolioReader
 
         foreach (var portfolio in portfolios)
         {
-            portfolio.Instruments = portfolio.Instruments
-                .Select(portfolioInstrument => (portfolioInstrument, instrument: instrumentRepository.SingleOrDefaultByRemoteInstrumentId(portfolioInstrument.RemoteInstrumentId)))
-                .Where(pair => pair.instrument.IsT0)
-                .Select(pair =>
+            var instruments = new List<PortfolioInstrumentEntity>();
+            foreach (var portfolioInstrument in portfolio.Instruments)
+            {
+                if (instrumentRepository.SingleOrDefaultByRemoteInstrumentId(portfolioInstrument.RemoteInstrumentId).TryPickT0(out var instrument, out _))
                 {
-                    pair.portfolioInstrument.InstrumentId = pair.instrument.AsT0.InstrumentId;
-                    return pair.portfolioInstrument;
-                })
-                .ToList();
+                    portfolioInstrument.InstrumentId = instrument.InstrumentId;
+                    instruments.Add(portfolioInstrument);
+                }
+            }
+
+            portfolio.Instruments = instruments;
         }
 
         return portfolios;

@@ -1,0 +1,109 @@
+using Microsoft.Data.Sqlite;
+using Newtonsoft.Json;
+using OneOf;
+using OneOf.Types;
+
+namespace MileNia.Shared.SQLite;
+
+/// <summary>
+/// The local store: one SQLite file in the data folder. Each table keeps records as JSON text under
+/// a key, and saving a record replaces the one stored under its key. SQLite errors reach callers
+/// as SqliteWrapperException.
+/// </summary>
+internal sealed class SqliteDataStore
+{
+    internal const string FileName = "MileNia.db";
+
+    private static readonly string[] TableNames =
+    [
+        "MetaData", "Instrument", "HistoricCotData", "ReleaseNote", "LicensedStrategy", "Portfolio",
+        "IndicatorDataSource", "InstrumentHistoricDataConfiguration", "RemoteData", "SystemSetting",
+    ];
+
+    private readonly string connectionString;
+
+    internal SqliteDataStore(IPBEnvironment environment)
+    {
+        connectionString = new SqliteConnectionStringBuilder { DataSource = Path.Combine(environment.DataPath, FileName) }.ToString();
+    }
+
+    /// <summary>
+    /// Creates the file and its tables where they do not exist yet.
+    /// </summary>
+    internal void Open()
+        => Run(connection =>
+        {
+            foreach (var table in TableNames)
+            {
+                Execute(connection, $"CREATE TABLE IF NOT EXISTS {table} (Key TEXT PRIMARY KEY, Data TEXT NOT NULL)");
+            }
+
+            return TableNames.Length;
+        });
+
+    internal Task SaveAllAsync<T>(string table, IEnumerable<T> records, Func<T, object> key)
+        => Task.FromResult(Run(connection =>
+        {
+            using var transaction = connection.BeginTransaction();
+            var saved = records.Sum(record => Execute(connection, $"INSERT OR REPLACE INTO {table} (Key, Data) VALUES ($key, $data)",
+                ("$key", key(record).ToString()), ("$data", JsonConvert.SerializeObject(record))));
+            transaction.Commit();
+            return saved;
+        }));
+
+    internal IReadOnlyList<T> All<T>(string table)
+        => Run(connection =>
+        {
+            using var command = Command(connection, $"SELECT Data FROM {table} ORDER BY rowid");
+            using var reader = command.ExecuteReader();
+            var records = new List<T>();
+            while (reader.Read())
+            {
+                records.Add(JsonConvert.DeserializeObject<T>(reader.GetString(0))!);
+            }
+
+            return records;
+        });
+
+    internal OneOf<T, NotFound> Find<T>(string table, object key)
+        => Run<OneOf<T, NotFound>>(connection =>
+        {
+            using var command = Command(connection, $"SELECT Data FROM {table} WHERE Key = $key", ("$key", key.ToString()));
+            return command.ExecuteScalar() is string data ? JsonConvert.DeserializeObject<T>(data)! : new NotFound();
+        });
+
+    internal void Delete(string table, object key)
+        => Run(connection => Execute(connection, $"DELETE FROM {table} WHERE Key = $key", ("$key", key.ToString())));
+
+    private static int Execute(SqliteConnection connection, string commandText, params (string Name, object? Value)[] parameters)
+    {
+        using var command = Command(connection, commandText, parameters);
+        return command.ExecuteNonQuery();
+    }
+
+    private static SqliteCommand Command(SqliteConnection connection, string commandText, params (string Name, object? Value)[] parameters)
+    {
+        var command = connection.CreateCommand();
+        command.CommandText = commandText;
+        foreach (var (name, value) in parameters)
+        {
+            command.Parameters.AddWithValue(name, value);
+        }
+
+        return command;
+    }
+
+    private T Run<T>(Func<SqliteConnection, T> work)
+    {
+        try
+        {
+            using var connection = new SqliteConnection(connectionString);
+            connection.Open();
+            return work(connection);
+        }
+        catch (SqliteException exception)
+        {
+            throw new SqliteWrapperException(exception);
+        }
+    }
+}
