@@ -3,7 +3,7 @@ using System;
 namespace MileNia.Shared.Api.Domain
 {
    /// <summary>
-   /// Numbers are implicit, from None as 0 to BadData as 10. Reordering or inserting members shifts
+   /// Numbers are implicit, from None as 0 to Other as 11. Reordering or inserting members shifts
    /// the number of every member after it.
    /// </summary>
    public enum InstrumentDelistReason
