@@ -33,7 +33,7 @@ internal sealed class InstrumentRepository : IInstrumentRepository
     public OneOf<InstrumentEntity, NotFound> SingleOrDefault(int id) => throw new NotSupportedException();
 
     public OneOf<InstrumentEntity, NotFound> SingleOrDefaultByRemoteInstrumentId(int? remoteInstrumentId)
-        => store.All<InstrumentEntity>(Table).FirstOrDefault(entity => entity.RemoteInstrumentId == remoteInstrumentId) is { } entity ? entity : new NotFound();
+        => remoteInstrumentId is { } remoteId ? store.FindBy<InstrumentEntity>(Table, nameof(InstrumentEntity.RemoteInstrumentId), remoteId) : new NotFound();
 
     public IReadOnlyList<InstrumentSearchResult> Search(string searchQuery, ushort page = 1, ushort pageSize = 10) => throw new NotSupportedException();
 
@@ -44,7 +44,7 @@ internal sealed class InstrumentRepository : IInstrumentRepository
     {
         if (entity.InstrumentId == 0)
         {
-            entity.InstrumentId = store.All<InstrumentEntity>(Table).Select(stored => stored.InstrumentId).DefaultIfEmpty().Max() + 1;
+            entity.InstrumentId = store.MaxIntegerKey(Table) + 1;
         }
 
         store.SaveAllAsync(Table, [entity], stored => stored.InstrumentId).GetAwaiter().GetResult();

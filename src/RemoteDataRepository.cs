@@ -19,7 +19,7 @@ internal sealed class RemoteDataRepository : IRemoteDataRepository
     }
 
     public OneOf<RemoteDataEntity, NotFound> FirstOrDefault(RemoteDataType type)
-        => store.All<RemoteDataEntity>(Table).FirstOrDefault(entity => entity.RemoteDataType == type) is { } entity ? entity : new NotFound();
+        => store.FindBy<RemoteDataEntity>(Table, nameof(RemoteDataEntity.RemoteDataType), (int)type);
 
     public Task UpdateRepositoryAsync(IReadOnlyList<RemoteDataEntity> remoteUpdates)
         => store.SaveAllAsync(Table, remoteUpdates, entity => $"{(int)entity.RemoteDataType}/{entity.RemoteDataId}");

@@ -66,14 +66,33 @@ internal sealed class SqliteDataStore
         });
 
     internal OneOf<T, NotFound> Find<T>(string table, object key)
-        => Run<OneOf<T, NotFound>>(connection =>
+        => FirstOrNotFound<T>($"SELECT Data FROM {table} WHERE Key = $key", ("$key", key.ToString()));
+
+    /// <summary>
+    /// The first record whose JSON property has the value.
+    /// </summary>
+    internal OneOf<T, NotFound> FindBy<T>(string table, string property, object value)
+        => FirstOrNotFound<T>($"SELECT Data FROM {table} WHERE json_extract(Data, '$.' || $property) = $value ORDER BY rowid LIMIT 1", ("$property", property), ("$value", value));
+
+    /// <summary>
+    /// The largest key of a table whose keys are whole numbers, 0 when it is empty.
+    /// </summary>
+    internal int MaxIntegerKey(string table)
+        => Run(connection =>
         {
-            using var command = Command(connection, $"SELECT Data FROM {table} WHERE Key = $key", ("$key", key.ToString()));
-            return command.ExecuteScalar() is string data ? JsonConvert.DeserializeObject<T>(data)! : new NotFound();
+            using var command = Command(connection, $"SELECT COALESCE(MAX(CAST(Key AS INTEGER)), 0) FROM {table}");
+            return Convert.ToInt32(command.ExecuteScalar());
         });
 
     internal void Delete(string table, object key)
         => Run(connection => Execute(connection, $"DELETE FROM {table} WHERE Key = $key", ("$key", key.ToString())));
+
+    private OneOf<T, NotFound> FirstOrNotFound<T>(string commandText, params (string Name, object? Value)[] parameters)
+        => Run<OneOf<T, NotFound>>(connection =>
+        {
+            using var command = Command(connection, commandText, parameters);
+            return command.ExecuteScalar() is string data ? JsonConvert.DeserializeObject<T>(data)! : new NotFound();
+        });
 
     private static int Execute(SqliteConnection connection, string commandText, params (string Name, object? Value)[] parameters)
     {
