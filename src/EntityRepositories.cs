@@ -15,6 +15,9 @@ internal sealed class EntityRepositories : IEntityRepositories
         MetaDataEntityRepository = new MetaDataSyncService(store);
         ReleaseNoteEntityRepository = new ReleaseNoteRepository(store);
         RemoteDataEntityRepository = new RemoteDataRepository(store);
+        HistoricEodDataEntityRepository = new HistoricEodDataRepository(store);
+        InstrumentRemoteHistoricDataUpdateEntityRepository = new InstrumentRemoteHistoricDataUpdateRepository(store);
+        StrategyEntityRepository = new StrategyEntityRepository(store);
     }
 
     public IMasterDataFileAccess MasterFileAccess => throw new NotSupportedException();
@@ -35,7 +38,7 @@ internal sealed class EntityRepositories : IEntityRepositories
 
     public IHistoricDarkPoolDataRepository HistoricDarkPoolDataEntityRepository => throw new NotSupportedException();
 
-    public IHistoricEodDataRepository HistoricEodDataEntityRepository => throw new NotSupportedException();
+    public IHistoricEodDataRepository HistoricEodDataEntityRepository { get; }
 
     public IHistoricIndicatorDataRepository HistoricIndicatorDataEntityRepository => throw new NotSupportedException();
 
@@ -47,7 +50,7 @@ internal sealed class EntityRepositories : IEntityRepositories
 
     public IInstrumentHistoricDataConfigurationEntityRepository InstrumentHistoricDataConfigurationEntityRepository { get; }
 
-    public IInstrumentRemoteHistoricDataUpdateRepository InstrumentRemoteHistoricDataUpdateEntityRepository => throw new NotSupportedException();
+    public IInstrumentRemoteHistoricDataUpdateRepository InstrumentRemoteHistoricDataUpdateEntityRepository { get; }
 
     public IMailSpoolRepository MailSpoolEntityRepository => throw new NotSupportedException();
 
@@ -71,7 +74,7 @@ internal sealed class EntityRepositories : IEntityRepositories
 
     public ISerializedLicensedStrategyRepository SerializedLicensedStrategyEntityRepository => throw new NotSupportedException();
 
-    public IStrategyRepository2 StrategyEntityRepository => throw new NotSupportedException();
+    public IStrategyRepository2 StrategyEntityRepository { get; }
 
     public IStrategyCurrentOrderRepository StrategyCurrentOrderEntityRepository => throw new NotSupportedException();
 

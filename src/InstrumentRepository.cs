@@ -30,7 +30,7 @@ internal sealed class InstrumentRepository : IInstrumentRepository
 
     public IEnumerable<InstrumentEntity> AllUnidentifiedSymbols() => throw new NotSupportedException();
 
-    public OneOf<InstrumentEntity, NotFound> SingleOrDefault(int id) => throw new NotSupportedException();
+    public OneOf<InstrumentEntity, NotFound> SingleOrDefault(int id) => store.Find<InstrumentEntity>(Table, id);
 
     public OneOf<InstrumentEntity, NotFound> SingleOrDefaultByRemoteInstrumentId(int? remoteInstrumentId)
         => remoteInstrumentId is { } remoteId ? store.FindBy<InstrumentEntity>(Table, nameof(InstrumentEntity.RemoteInstrumentId), remoteId) : new NotFound();

@@ -60,7 +60,7 @@ internal sealed class InstrumentService : IInstrumentService
 
     public OneOf<IInstrument, NotFound> FindMatchingInstrument(string simplifiedInstrumentName, string sessionSymbolCode) => throw new NotSupportedException();
 
-    public OneOf<IInstrument, NotFound> GetLocalInstrument(int localInstrumentId) => throw new NotSupportedException();
+    public OneOf<IInstrument, NotFound> GetLocalInstrument(int localInstrumentId) => instrumentRepository.SingleOrDefault(localInstrumentId).MapT0(entity => (IInstrument)new Instrument(entity));
 
     public OneOf<IInstrument, NotFound> GetRemoteInstrument(int? remoteInstrumentId) => throw new NotSupportedException();
 

@@ -1,4 +1,6 @@
 using MileNia.Logic.Context;
+using MileNia.Logic.DataAccess.Repositories;
+using MileNia.Logic.Engine.Domain;
 using MileNia.Logic.Services.RemoteData;
 using MileNia.Shared;
 using MileNia.Shared.ExceptionReporting;
@@ -34,8 +36,23 @@ internal static class Program
         applicationContext.Resolve<SqliteDataStore>().Open();
 
         await applicationContext.Resolve<RemoteDataSynchronizer>().SynchronizeAsync(RemoteDataSources.CreateRemoteDataSources(applicationContext), stop.Token);
+        await SynchronizeStrategyInstrumentsAsync(applicationContext, stop.Token);
+
+        await applicationContext.Resolve<ILicenseService>().RefreshLicenseAsync();
 
         applicationContext.Dispose();
         return ExceptionHandlerBase.ShutdownRequested.IsCancellationRequested ? 1 : 0;
+    }
+
+    /// <summary>
+    /// Brings the prices of the instruments the stored strategies use, their benchmarks included,
+    /// up to date with the web service's.
+    /// </summary>
+    internal static Task SynchronizeStrategyInstrumentsAsync(IApplicationContext applicationContext, CancellationToken cancellationToken)
+    {
+        var dataSynchronizationService = applicationContext.Resolve<IDataSynchronizationService>();
+        var instruments = applicationContext.Resolve<IStrategyRepository>().GetStrategies<IStrategyRuleBased>()
+            .SelectMany(strategy => strategy.AllInstruments.Append(strategy.BenchmarkInstrument)).Distinct().ToList();
+        return dataSynchronizationService.SynchronizeInstrumentsAsync(dataSynchronizationService.GetDataSynchronizationRequest(instruments), cancellationToken);
     }
 }

@@ -11,9 +11,12 @@ namespace WebService;
 
 /// <summary>
 /// Answers GET /remotedata/{type}?since={UTC time} with the records of {type}.json in the data
-/// folder whose ModifiedUtc is later than that time, and the latest of their times. The file is
-/// read on each request, so a record added to it arrives on the next one; a file that cannot be
-/// read is answered with status 500.
+/// folder whose ModifiedUtc is later than that time, and the latest of their times, and
+/// GET /prices/{remote instrument id}?since={UTC time} likewise with the rows of
+/// prices/{remote instrument id}.csv (date,open,high,low,close,volume) dated after that time: a
+/// price counts as modified on its date. The files are read on each request, so a record added to
+/// one arrives on the next; a file that cannot be read is answered with status 500. GET /license
+/// is always answered with a licence that is not valid, as the server rejects it.
 /// </summary>
 public sealed class RemoteDataServer : IDisposable
 {
@@ -67,18 +70,21 @@ public sealed class RemoteDataServer : IDisposable
         var request = context.Request;
         var (status, body) = (404, string.Empty);
 
-        if (request.HttpMethod == "GET"
-            && request.Url!.AbsolutePath.Trim('/').Split('/') is ["remotedata", var type]
-            && DateTime.TryParse(request.QueryString["since"], CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal, out var since))
+        var path = request.Url!.AbsolutePath.Trim('/').Split('/');
+        var hasSince = DateTime.TryParse(request.QueryString["since"], CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal, out var since);
+        try
         {
-            try
+            (status, body) = (request.HttpMethod, path) switch
             {
-                (status, body) = (200, ModifiedSince(type, since).ToString(Formatting.None));
-            }
-            catch (Exception exception) when (exception is JsonException or IOException or InvalidCastException)
-            {
-                (status, body) = (500, exception.Message);
-            }
+                ("GET", ["remotedata", var type]) when hasSince => (200, ModifiedSince(type, since).ToString(Formatting.None)),
+                ("GET", ["prices", var remoteInstrumentId]) when hasSince => (200, PricesSince(remoteInstrumentId, since).ToString(Formatting.None)),
+                ("GET", ["license"]) => (200, """{ "IsValid": false, "ValidationResult": "ServerRejected" }"""),
+                _ => (status, body),
+            };
+        }
+        catch (Exception exception) when (exception is JsonException or IOException or InvalidCastException or FormatException)
+        {
+            (status, body) = (500, exception.Message);
         }
 
         var bytes = Encoding.UTF8.GetBytes(body);
@@ -99,6 +105,27 @@ public sealed class RemoteDataServer : IDisposable
             ["RemoteDataType"] = type,
             ["LastModifiedUtc"] = modified.Count == 0 ? since : modified.Max(Modified),
             ["Records"] = new JArray(modified),
+        };
+    }
+
+    private JObject PricesSince(string remoteInstrumentId, DateTime since)
+    {
+        var path = Path.Combine(dataFolder, "prices", $"{Path.GetFileName(remoteInstrumentId)}.csv");
+        var rows = File.Exists(path) ? File.ReadAllLines(path).Where(line => line.Length > 0 && char.IsDigit(line[0])).Select(line => line.Split(',')) : [];
+        var prices = rows.Select(row => new JObject
+        {
+            ["TradingDate"] = DateTime.Parse(row[0], CultureInfo.InvariantCulture),
+            ["Open"] = double.Parse(row[1], CultureInfo.InvariantCulture),
+            ["High"] = double.Parse(row[2], CultureInfo.InvariantCulture),
+            ["Low"] = double.Parse(row[3], CultureInfo.InvariantCulture),
+            ["Close"] = double.Parse(row[4], CultureInfo.InvariantCulture),
+            ["Volume"] = long.Parse(row[5], CultureInfo.InvariantCulture),
+        }).Where(price => price.Value<DateTime>("TradingDate") > since).ToList();
+
+        return new JObject
+        {
+            ["LastModifiedUtc"] = prices.Count == 0 ? since : prices.Max(price => price.Value<DateTime>("TradingDate")),
+            ["Records"] = new JArray(prices),
         };
     }
 

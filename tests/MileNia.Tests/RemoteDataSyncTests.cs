@@ -1,5 +1,7 @@
 using MileNia.Logic.Context;
 using MileNia.Logic.Engine.DataIO.Entities;
+using MileNia.Logic.Engine.StrategyRules.OrderRules;
+using MileNia.Logic.Engine.StrategyRules.SystemRules;
 using MileNia.Logic.Services.RemoteData;
 using MileNia.Shared;
 using MileNia.Shared.Api;
@@ -104,5 +106,38 @@ public sealed class RemoteDataSyncTests : IDisposable
         Assert.Equal(new DateTime(2026, 12, 17), instruments[1].RemoteLatestTradingDate.Date);
         Assert.Equal([2], store.All<PortfolioEntity>("Portfolio").Single().Instruments.Select(instrument => instrument.InstrumentId));
         Assert.Equal(2, store.All<InstrumentHistoricDataConfigurationEntity>("InstrumentHistoricDataConfiguration").Single().InstrumentId);
+    }
+
+    [Fact]
+    public async Task ThePricesOfStoredStrategiesInstrumentsAreStoredAndOnlyNewerOnesArriveLater()
+    {
+        const string Portfolio = "6f1c3a52-0d5e-4c5b-9a43-2f0e8d1b7c11";
+        Serve(RemoteDataType.AvailableInstruments,
+            """{ "ModifiedUtc": "2026-12-01T10:00:00Z", "RemoteInstrumentId": 501, "Symbol": "SPY" }""",
+            """{ "ModifiedUtc": "2026-12-01T10:00:00Z", "RemoteInstrumentId": 502, "Symbol": "QQQ" }""");
+        Serve(RemoteDataType.Portfolios, $$"""{ "ModifiedUtc": "2026-12-03T10:00:00Z", "Guid": "{{Portfolio}}", "Instruments": [{ "RemoteInstrumentId": 502 }] }""");
+        Directory.CreateDirectory(Path.Combine(serviceData, "prices"));
+        var prices = Path.Combine(serviceData, "prices", "502.csv");
+        File.WriteAllLines(prices, ["date,open,high,low,close,volume", "2026-12-14,500,510,495,505,1000", "2026-12-15,505,512,500,510,1200"]);
+        File.WriteAllLines(Path.Combine(serviceData, "prices", "501.csv"), ["2026-12-14,600,610,595,605,1000"]);
+        await SyncAsync();
+        context.Resolve<IEntityRepositories>().StrategyEntityRepository.Save(new StrategyEntity
+        {
+            Name = "Tech", PortfolioGuids = [Guid.Parse(Portfolio)], SystemRule = StrategySystemRuleType.Rotational,
+            OrderEntryRule = StrategyOrderRuleType.MarketOrder, OrderExitRule = StrategyOrderRuleType.MarketOrder,
+        });
+        var storedCloses = () => context.Resolve<IEntityRepositories>().HistoricEodDataEntityRepository.All(2).Select(price => (price.TradingDate, price.Close));
+
+        await Program.SynchronizeStrategyInstrumentsAsync(context, CancellationToken.None);
+        Assert.Equal([(new DateTime(2026, 12, 14), 505.0), (new DateTime(2026, 12, 15), 510.0)], storedCloses());
+        Assert.Empty(context.Resolve<IEntityRepositories>().HistoricEodDataEntityRepository.All(1));
+
+        context.Resolve<SqliteDataStore>().Delete("HistoricEodData", "2/2026-12-14");
+        File.AppendAllLines(prices, ["2026-12-16,510,520,508,518,900"]);
+        await Program.SynchronizeStrategyInstrumentsAsync(context, CancellationToken.None);
+        Assert.Equal([(new DateTime(2026, 12, 15), 510.0), (new DateTime(2026, 12, 16), 518.0)], storedCloses());
+
+        await context.Resolve<ILicenseService>().RefreshLicenseAsync();
+        Assert.Equal((false, LicenseValidationStatus.ServerRejected), (context.Resolve<ILicenseService>().License.IsValid, context.Resolve<ILicenseService>().License.ValidationResult));
     }
 }

@@ -18,6 +18,7 @@ internal sealed class SqliteDataStore
     [
         "MetaData", "Instrument", "HistoricCotData", "ReleaseNote", "LicensedStrategy", "Portfolio",
         "IndicatorDataSource", "InstrumentHistoricDataConfiguration", "RemoteData", "SystemSetting",
+        "Strategy", "HistoricEodData", "InstrumentRemoteHistoricDataUpdate",
     ];
 
     private readonly string connectionString;
@@ -52,9 +53,18 @@ internal sealed class SqliteDataStore
         }));
 
     internal IReadOnlyList<T> All<T>(string table)
+        => AllWhere<T>($"SELECT Data FROM {table} ORDER BY rowid");
+
+    /// <summary>
+    /// The records whose JSON property has the value.
+    /// </summary>
+    internal IReadOnlyList<T> AllBy<T>(string table, string property, object value)
+        => AllWhere<T>($"SELECT Data FROM {table} WHERE json_extract(Data, '$.' || $property) = $value ORDER BY rowid", ("$property", property), ("$value", value));
+
+    private IReadOnlyList<T> AllWhere<T>(string commandText, params (string Name, object? Value)[] parameters)
         => Run(connection =>
         {
-            using var command = Command(connection, $"SELECT Data FROM {table} ORDER BY rowid");
+            using var command = Command(connection, commandText, parameters);
             using var reader = command.ExecuteReader();
             var records = new List<T>();
             while (reader.Read())

@@ -8,17 +8,19 @@ using NotFound = OneOf.Types.NotFound;
 namespace MileNia.Logic.DataAccess.Repositories;
 
 /// <summary>
-/// Keeps the portfolios the web service sends in the local store, one per Guid.
+/// Keeps the portfolios in the local store, one per Guid.
 /// </summary>
 internal sealed class PortfolioRepository : IPortfolioRepository
 {
     private const string Table = "Portfolio";
 
     private readonly SqliteDataStore store;
+    private readonly IInstrumentService instrumentService;
 
-    internal PortfolioRepository(SqliteDataStore store)
+    internal PortfolioRepository(SqliteDataStore store, IInstrumentService instrumentService)
     {
         this.store = store;
+        this.instrumentService = instrumentService;
     }
 
     public Task UpdateRepositoryAsync(IReadOnlyList<PortfolioEntity> remoteUpdates) => store.SaveAllAsync(Table, remoteUpdates, entity => entity.Guid);
@@ -33,7 +35,14 @@ internal sealed class PortfolioRepository : IPortfolioRepository
 
     public IEnumerable<PortfolioEntity> IdentifyPortfolios(IEnumerable<PortfolioEntity> portfolioEntities) => throw new NotSupportedException();
 
-    public OneOf<IPortfolio, NotFound> GetPortfolio(Guid portfolioGuid) => throw new NotSupportedException();
+    /// <summary>
+    /// The portfolio holds those of its instruments that are in the local store.
+    /// </summary>
+    public OneOf<IPortfolio, NotFound> GetPortfolio(Guid portfolioGuid)
+        => store.Find<PortfolioEntity>(Table, portfolioGuid).MapT0(entity => (IPortfolio)new Portfolio(entity, entity.Instruments
+            .SelectMany(portfolioInstrument => instrumentService.GetLocalInstrument(portfolioInstrument.InstrumentId).Match(
+                instrument => [new PortfolioInstrument(portfolioInstrument, instrument)], _ => Array.Empty<IPortfolioInstrument>()))
+            .ToList()));
 
     public IEnumerable<IPortfolio> GetPortfolios(IEnumerable<PortfolioEntity> portfolioEntities) => throw new NotSupportedException();
 

@@ -4,5 +4,5 @@ namespace MileNia.Logic.Engine.Backtesting;
 
 internal sealed class BacktestResultFactory
 {
-    internal IBacktestResult CreateBacktestResult(IStrategyRuleBasedSnapshot strategySnapshot, IBacktestDateRange dateRange, EmptyBacktestData data) => throw new NotImplementedException();
+    internal IBacktestResult CreateBacktestResult(IStrategyRuleBasedSnapshot strategySnapshot, IBacktestDateRange dateRange, EmptyBacktestData data) => new BacktestResult(strategySnapshot, dateRange);
 }

@@ -1,5 +1,11 @@
+using MileNia.Logic.Engine.Domain;
+
 namespace MileNia.Logic.Engine.Services;
 
 internal interface ITradingDateService
 {
+    /// <summary>
+    /// The dates on which any of the instruments has prices, in order.
+    /// </summary>
+    IReadOnlyList<DateTime> GetTradingDates(IEnumerable<IInstrument> instruments);
 }

@@ -1,5 +1,5 @@
 namespace MileNia.Logic.Engine.StrategyRules;
 
-public interface IStrategyRuleList<T>
+public interface IStrategyRuleList<T> : IReadOnlyList<T>
 {
 }

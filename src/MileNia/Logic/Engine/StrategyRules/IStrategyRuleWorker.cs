@@ -1,5 +1,5 @@
 namespace MileNia.Logic.Engine.StrategyRules;
 
-internal interface IStrategyRuleWorker
+public interface IStrategyRuleWorker
 {
 }

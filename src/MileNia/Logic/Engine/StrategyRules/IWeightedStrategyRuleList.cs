@@ -1,5 +1,8 @@
 namespace MileNia.Logic.Engine.StrategyRules;
 
-public interface IWeightedStrategyRuleList<T>
+/// <summary>
+/// A list of rules that each carry a weight.
+/// </summary>
+public interface IWeightedStrategyRuleList<T> : IStrategyRuleList<T>
 {
 }

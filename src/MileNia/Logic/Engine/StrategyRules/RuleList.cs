@@ -1,5 +1,5 @@
 namespace MileNia.Logic.Engine.StrategyRules;
 
-internal sealed class RuleList<T> : IStrategyRuleList<T>
+internal sealed class RuleList<T> : List<T>, IStrategyRuleList<T>
 {
 }

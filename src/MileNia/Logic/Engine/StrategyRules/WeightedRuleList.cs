@@ -1,5 +1,5 @@
 namespace MileNia.Logic.Engine.StrategyRules;
 
-internal sealed class WeightedRuleList<T> : IWeightedStrategyRuleList<T>
+internal sealed class WeightedRuleList<T> : List<T>, IWeightedStrategyRuleList<T>
 {
 }

@@ -1,5 +1,9 @@
 namespace MileNia.Logic.Engine.StrategyRules.FilterRules;
 
-public interface IStrategyFilterRule
+public interface IStrategyFilterRule : IStrategyRule
 {
+    /// <summary>
+    /// The number of trading days the rule looks back over.
+    /// </summary>
+    int Period { get; set; }
 }

@@ -1,5 +1,5 @@
 namespace MileNia.Logic.Engine.StrategyRules.OrderRules;
 
-public interface IStrategyOrderRule
+public interface IStrategyOrderRule : IStrategyRule
 {
 }

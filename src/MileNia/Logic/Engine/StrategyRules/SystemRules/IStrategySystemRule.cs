@@ -1,5 +1,5 @@
 namespace MileNia.Logic.Engine.StrategyRules.SystemRules;
 
-public interface IStrategySystemRule
+public interface IStrategySystemRule : IStrategyRule
 {
 }

@@ -1,0 +1,54 @@
+using MileNia.Shared;
+
+namespace MileNia.Logic.Engine.Backtesting;
+
+/// <summary>
+/// The trading dates of a backtest: a lookback of LookbackOffset dates, in which the rules take in
+/// prices, then the dates it trades on. The date after the last one is the next weekday.
+/// </summary>
+internal sealed class BacktestDateRange : IBacktestDateRange
+{
+    private readonly IReadOnlyList<DateTime> tradingDates;
+
+    internal BacktestDateRange(IReadOnlyList<DateTime> tradingDates, int lookbackOffset)
+    {
+        this.tradingDates = tradingDates;
+        LookbackOffset = lookbackOffset;
+    }
+
+    public int YearCount => EndDate.Year - TradeRange.Start.Year + 1;
+    public DateTime LookbackDateFrom => tradingDates[0];
+    public DateTime EndDate => tradingDates[^1];
+    public int LookbackOffset { get; }
+    public IDateRange FullRange => new DateRange(LookbackDateFrom, EndDate);
+    public IDateRange TradeRange => new DateRange(tradingDates[LookbackOffset], EndDate);
+
+    public IBacktestDateRangeEnumerator GetEnumerator() => new Enumerator(this);
+
+    private DateTime NextDate(int index)
+    {
+        if (index + 1 < tradingDates.Count)
+        {
+            return tradingDates[index + 1];
+        }
+
+        var next = EndDate.AddDays(1);
+        while (next.DayOfWeek is DayOfWeek.Saturday or DayOfWeek.Sunday)
+        {
+            next = next.AddDays(1);
+        }
+
+        return next;
+    }
+
+    private sealed class Enumerator(BacktestDateRange range) : IBacktestDateRangeEnumerator
+    {
+        private int index = -1;
+
+        public IBacktestCurrentDate Current => new BacktestCurrentDate(range.tradingDates[index], range.NextDate(index), index == range.tradingDates.Count - 1, false, index < range.LookbackOffset);
+
+        public bool MoveNext() => ++index < range.tradingDates.Count;
+    }
+
+    private sealed record BacktestCurrentDate(DateTime CurrentDate, DateTime NextDate, bool IsLastDateOfBacktest, bool IsOutOfSample, bool IsInLookbackPeriod) : IBacktestCurrentDate;
+}

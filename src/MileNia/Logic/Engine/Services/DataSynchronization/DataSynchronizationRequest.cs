@@ -1,0 +1,5 @@
+using MileNia.Logic.Services.InstrumentSynchronization;
+
+namespace MileNia.Logic.Engine.Services.DataSynchronization;
+
+internal sealed record DataSynchronizationRequest(IReadOnlyList<IPBInstrumentBatch> Batches) : IDataSynchronizationRequest;

@@ -1,0 +1,17 @@
+using MileNia.Logic.Engine.DataIO;
+using MileNia.Logic.Engine.Domain;
+
+namespace MileNia.Logic.Engine.Services;
+
+internal sealed class TradingDateService : ITradingDateService
+{
+    private readonly IHistoricDataIOService historicDataIOService;
+
+    internal TradingDateService(IHistoricDataIOService historicDataIOService)
+    {
+        this.historicDataIOService = historicDataIOService;
+    }
+
+    public IReadOnlyList<DateTime> GetTradingDates(IEnumerable<IInstrument> instruments)
+        => instruments.SelectMany(instrument => historicDataIOService.GetHistoricEodData(instrument.LocalInstrumentId)).Select(eodData => eodData.TradingDate.Date).Distinct().Order().ToList();
+}
