@@ -50,8 +50,11 @@ internal sealed class ApplicationSettings : IApplicationSettings
     public double RemainingCloudComputeCredits { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
     public double ReservedCloudComputeCredits { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
     public int ApiSource { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
-    public IEmailSettings EmailSettings => throw new NotSupportedException();
-    public ITradingSettings TradingSettings => throw new NotSupportedException();
+    /// <summary>
+    /// Read from the store on each get; without a stored record, the settings' defaults.
+    /// </summary>
+    public IEmailSettings EmailSettings => store.Find<EmailSettings>(Table, nameof(EmailSettings)).Match(settings => settings, _ => new EmailSettings());
+    public ITradingSettings TradingSettings => store.Find<TradingSettings>(Table, nameof(TradingSettings)).Match(settings => settings, _ => new TradingSettings());
     public bool IsValid => throw new NotSupportedException();
     public string Error => throw new NotSupportedException();
     public string this[string columnName] => throw new NotSupportedException();

@@ -18,6 +18,7 @@ internal sealed class EntityRepositories : IEntityRepositories
         HistoricEodDataEntityRepository = new HistoricEodDataRepository(store);
         InstrumentRemoteHistoricDataUpdateEntityRepository = new InstrumentRemoteHistoricDataUpdateRepository(store);
         StrategyEntityRepository = new StrategyEntityRepository(store);
+        TradingStrategyConfigurationEntityRepository = new TradingStrategyConfigurationEntityRepository(store);
     }
 
     public IMasterDataFileAccess MasterFileAccess => throw new NotSupportedException();
@@ -94,7 +95,7 @@ internal sealed class EntityRepositories : IEntityRepositories
 
     public ITradingSettingRepository TradingSettingEntityRepository => throw new NotSupportedException();
 
-    public ITradingStrategyConfigurationEntityRepository TradingStrategyConfigurationEntityRepository => throw new NotSupportedException();
+    public ITradingStrategyConfigurationEntityRepository TradingStrategyConfigurationEntityRepository { get; }
 
     public IUserSettingEntityRepository UserSettingEntityRepository => throw new NotSupportedException();
 }

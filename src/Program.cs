@@ -1,10 +1,12 @@
 using MileNia.Logic.Context;
 using MileNia.Logic.DataAccess.Repositories;
 using MileNia.Logic.Engine.Domain;
+using MileNia.Logic.Engine.Messaging;
 using MileNia.Logic.Services.RemoteData;
 using MileNia.Shared;
 using MileNia.Shared.ExceptionReporting;
 using MileNia.Shared.Exceptions;
+using MileNia.Shared.Messaging;
 using MileNia.Shared.SQLite;
 
 internal static class Program
@@ -39,6 +41,14 @@ internal static class Program
         await SynchronizeStrategyInstrumentsAsync(applicationContext, stop.Token);
 
         await applicationContext.Resolve<ILicenseService>().RefreshLicenseAsync();
+
+        var logger = applicationContext.Resolve<IAppLogger>();
+        applicationContext.Resolve<IMessageBroker>().Subscribe<ProgressMessage>(logger, message => logger.Info($"Auto-trade {message.Stage} {message.Progress:0.##}"));
+        using (var jobHost = applicationContext.Resolve<IScheduledJobHost>())
+        {
+            await jobHost.StartAsync();
+            await Task.WhenAny(Task.Delay(Timeout.Infinite, stop.Token));
+        }
 
         applicationContext.Dispose();
         return ExceptionHandlerBase.ShutdownRequested.IsCancellationRequested ? 1 : 0;

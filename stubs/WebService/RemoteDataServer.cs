@@ -16,7 +16,8 @@ namespace WebService;
 /// prices/{remote instrument id}.csv (date,open,high,low,close,volume) dated after that time: a
 /// price counts as modified on its date. The files are read on each request, so a record added to
 /// one arrives on the next; a file that cannot be read is answered with status 500. GET /license
-/// is always answered with a licence that is not valid, as the server rejects it.
+/// is always answered with a licence that is not valid, as the server rejects it. The body of each
+/// POST /exceptionreports is kept as a file in the folder exceptionreports of the data folder.
 /// </summary>
 public sealed class RemoteDataServer : IDisposable
 {
@@ -79,6 +80,7 @@ public sealed class RemoteDataServer : IDisposable
                 ("GET", ["remotedata", var type]) when hasSince => (200, ModifiedSince(type, since).ToString(Formatting.None)),
                 ("GET", ["prices", var remoteInstrumentId]) when hasSince => (200, PricesSince(remoteInstrumentId, since).ToString(Formatting.None)),
                 ("GET", ["license"]) => (200, """{ "IsValid": false, "ValidationResult": "ServerRejected" }"""),
+                ("POST", ["exceptionreports"]) => (200, KeepExceptionReport(request.InputStream)),
                 _ => (status, body),
             };
         }
@@ -106,6 +108,14 @@ public sealed class RemoteDataServer : IDisposable
             ["LastModifiedUtc"] = modified.Count == 0 ? since : modified.Max(Modified),
             ["Records"] = new JArray(modified),
         };
+    }
+
+    private string KeepExceptionReport(Stream body)
+    {
+        var folder = Directory.CreateDirectory(Path.Combine(dataFolder, "exceptionreports")).FullName;
+        using var file = File.Create(Path.Combine(folder, $"{DateTime.UtcNow:yyyyMMdd-HHmmss-fffffff}.json"));
+        body.CopyTo(file);
+        return string.Empty;
     }
 
     private JObject PricesSince(string remoteInstrumentId, DateTime since)

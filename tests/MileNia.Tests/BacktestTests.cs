@@ -1,89 +1,17 @@
-using MileNia.Logic.Context;
-using MileNia.Logic.DataAccess.Entities;
-using MileNia.Logic.DataAccess.Repositories;
 using MileNia.Logic.Engine.Analyzing;
 using MileNia.Logic.Engine.Backtesting;
 using MileNia.Logic.Engine.DataIO.Entities;
 using MileNia.Logic.Engine.Domain;
-using MileNia.Logic.Engine.StrategyRules.OrderRules;
-using MileNia.Logic.Engine.StrategyRules.SystemRules;
-using MileNia.Shared;
-using MileNia.Shared.SQLite;
+using static TestStore;
 
 public sealed class BacktestTests : IDisposable
 {
-    private static readonly DateTime Monday = new(2026, 1, 5);
+    private readonly TestStore store = new();
 
-    private readonly string dataPath = Directory.CreateTempSubdirectory("milenia-").FullName;
-    private readonly ApplicationContext context;
-    private readonly IEntityRepositories repositories;
-
-    public BacktestTests()
-    {
-        context = ApplicationContext.Create(new PBEnvironment("http://localhost:9", dataPath));
-        context.Resolve<SqliteDataStore>().Open();
-        repositories = context.Resolve<IEntityRepositories>();
-    }
-
-    public void Dispose()
-    {
-        context.Dispose();
-        Directory.Delete(dataPath, true);
-    }
-
-    private static StrategyRuleEntity GainSinceLowestClose(int period, double weight = 1) => new() { RuleType = 35, Period = period, Weight = weight };
-
-    private static StrategyRuleEntity SimpleMovingAverage(int period) => new() { RuleType = 6, Period = period };
-
-    /// <summary>
-    /// Stores an instrument with its (open, close) prices on the weekdays from Monday.
-    /// </summary>
-    private void StoreInstrument(string symbol, params (double Open, double Close)[] prices)
-    {
-        var instrument = new InstrumentEntity { RemoteInstrumentId = 500 + symbol[0], Symbol = symbol, Name = symbol };
-        repositories.InstrumentEntityRepository.Save(instrument);
-        repositories.HistoricEodDataEntityRepository.BulkInsertAsync(prices.Select((price, day) => new HistoricEodDataEntity
-        {
-            InstrumentId = instrument.InstrumentId,
-            TradingDate = Monday.AddDays(day),
-            Open = price.Open,
-            High = Math.Max(price.Open, price.Close),
-            Low = Math.Min(price.Open, price.Close),
-            Close = price.Close,
-        }).ToList(), PriceAdjustmentType.None, [], []).Wait();
-    }
-
-    /// <summary>
-    /// Stores a rotational strategy with market orders over a portfolio of every stored instrument.
-    /// </summary>
-    private IStrategyBasic StoreStrategy(int positionCount, StrategyRuleEntity[] rankingRules, StrategyRuleEntity[]? entryFilterRules = null, StrategyRuleEntity[]? exitFilterRules = null)
-    {
-        var portfolio = new PortfolioEntity
-        {
-            Guid = Guid.NewGuid(),
-            Name = "Test",
-            Instruments = context.Resolve<SqliteDataStore>().All<InstrumentEntity>("Instrument").Select(instrument => new PortfolioInstrumentEntity { InstrumentId = instrument.InstrumentId }).ToList(),
-        };
-        context.Resolve<IPortfolioRepository>().UpdateRepositoryAsync([portfolio]).Wait();
-        var strategy = new StrategyEntity
-        {
-            Name = "Rotation",
-            InitialAmount = 10000,
-            PortfolioGuids = [portfolio.Guid],
-            SystemRule = StrategySystemRuleType.Rotational,
-            OrderEntryRule = StrategyOrderRuleType.MarketOrder,
-            OrderExitRule = StrategyOrderRuleType.MarketOrder,
-            PositionCount = positionCount,
-            RankingRules = [.. rankingRules],
-            PositionEntryFilterRules = [.. entryFilterRules ?? []],
-            PositionExitFilterRules = [.. exitFilterRules ?? []],
-        };
-        repositories.StrategyEntityRepository.Save(strategy);
-        return (IStrategyBasic)context.Resolve<IStrategyRepository>().GetStrategy(strategy.StrategyId).AsT0;
-    }
+    public void Dispose() => store.Dispose();
 
     private IBacktestResult Backtest(IStrategyBasic strategy)
-        => context.Resolve<IBacktestRunner>().ExecuteBacktest(strategy, new BacktestOptions(BacktestExecutionMode.UserInitiatedBacktest, false, false, null), null!, CancellationToken.None);
+        => store.Context.Resolve<IBacktestRunner>().ExecuteBacktest(strategy, new BacktestOptions(BacktestExecutionMode.UserInitiatedBacktest, false, false, null), null!, CancellationToken.None);
 
     private static IEnumerable<(string, DateTime, double)> Entries(IBacktestResult result)
         => result.PositionHistory.Positions.Where(position => ReferenceEquals(position.OpeningPositionDateInfo, position))
@@ -94,10 +22,10 @@ public sealed class BacktestTests : IDisposable
     {
         // Gains over the lowest close of two days: AAA leads on Tuesday and Wednesday, BBB on
         // Thursday, AAA again on Friday.
-        StoreInstrument("AAA", (10, 10), (10, 11), (11.5, 12), (12, 12), (12.2, 12.5));
-        StoreInstrument("BBB", (10, 10), (10, 10), (10, 10.5), (10.5, 13), (13.2, 12.5));
+        store.StoreInstrument("AAA", (10, 10), (10, 11), (11.5, 12), (12, 12), (12.2, 12.5));
+        store.StoreInstrument("BBB", (10, 10), (10, 10), (10, 10.5), (10.5, 13), (13.2, 12.5));
 
-        var result = Backtest(StoreStrategy(1, [GainSinceLowestClose(2)]));
+        var result = Backtest(store.StoreStrategy(1, [GainSinceLowestClose(2)]));
 
         Assert.Equal((Monday.AddDays(1), Monday.AddDays(4)), (result.DateRange.TradeRange.Start, result.DateRange.EndDate));
         Assert.Equal([("AAA", Monday.AddDays(2), 10000), ("BBB", Monday.AddDays(4), Math.Round(10000 * 12.2 / 11.5, 2))], Entries(result));
@@ -122,10 +50,10 @@ public sealed class BacktestTests : IDisposable
         // Two-day averages: BBB closes below its average on Tuesday and may not be entered, so
         // AAA takes one slot and the other stays cash; BBB enters on Thursday with that cash, and
         // AAA, below its average on Thursday, is exited on Friday.
-        StoreInstrument("AAA", (10, 10), (10, 11), (11, 12), (12, 11), (11, 11));
-        StoreInstrument("BBB", (10, 10), (10, 9), (9, 9.5), (10, 10), (10, 10));
+        store.StoreInstrument("AAA", (10, 10), (10, 11), (11, 12), (12, 11), (11, 11));
+        store.StoreInstrument("BBB", (10, 10), (10, 9), (9, 9.5), (10, 10), (10, 10));
 
-        var result = Backtest(StoreStrategy(2, [GainSinceLowestClose(2)], [SimpleMovingAverage(2)], [SimpleMovingAverage(2)]));
+        var result = Backtest(store.StoreStrategy(2, [GainSinceLowestClose(2)], [SimpleMovingAverage(2)], [SimpleMovingAverage(2)]));
 
         Assert.Equal([("AAA", Monday.AddDays(2), 5000), ("BBB", Monday.AddDays(3), 5000)], Entries(result));
         var exit = result.PositionHistory.FinalTradePositions.Single(position => position.IsExitPosition);
@@ -140,10 +68,10 @@ public sealed class BacktestTests : IDisposable
     public void WeightedRankingRulesAddTheirWeightedScores(double shortWeight, double longWeight, string best)
     {
         // Over two days AAA gains more, over three days BBB does.
-        StoreInstrument("AAA", (10, 10), (10, 9), (9, 9.9));
-        StoreInstrument("BBB", (8, 8), (8, 10), (10, 10.5));
+        store.StoreInstrument("AAA", (10, 10), (10, 9), (9, 9.9));
+        store.StoreInstrument("BBB", (8, 8), (8, 10), (10, 10.5));
 
-        var result = Backtest(StoreStrategy(1, [GainSinceLowestClose(2, shortWeight), GainSinceLowestClose(3, longWeight)]));
+        var result = Backtest(store.StoreStrategy(1, [GainSinceLowestClose(2, shortWeight), GainSinceLowestClose(3, longWeight)]));
 
         Assert.Equal((best, "Buy"), result.TradeSignals.EntryAndExit.Select(signal => (signal.Instrument.Symbol, signal.ActionDescription)).Single());
     }
@@ -151,9 +79,9 @@ public sealed class BacktestTests : IDisposable
     [Fact]
     public void AStrategyWhoseInstrumentsHaveNoPricesCannotBeBacktested()
     {
-        repositories.InstrumentEntityRepository.Save(new InstrumentEntity { RemoteInstrumentId = 501, Symbol = "AAA" });
+        store.Repositories.InstrumentEntityRepository.Save(new InstrumentEntity { RemoteInstrumentId = 501, Symbol = "AAA" });
 
-        var error = Assert.Throws<InvalidOperationException>(() => Backtest(StoreStrategy(1, [GainSinceLowestClose(2)])));
+        var error = Assert.Throws<InvalidOperationException>(() => Backtest(store.StoreStrategy(1, [GainSinceLowestClose(2)])));
 
         Assert.Contains("'Rotation' have no prices", error.Message);
     }

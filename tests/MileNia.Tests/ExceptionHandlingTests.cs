@@ -74,4 +74,12 @@ public sealed class ExceptionHandlingTests : IDisposable
         Assert.Equal(2, ReportFiles.Length);
         Assert.Contains(ReportFiles, file => File.ReadAllText(file).Contains("Something unexpected"));
     }
+
+    [Fact]
+    public async Task AnErrorReportThatCannotBeSentIsSavedToAFile()
+    {
+        Assert.False(await context.Resolve<IExceptionReportingService>().SendExceptionToWebServiceAsync(new InvalidOperationException("Result builder failed")));
+
+        Assert.Contains("Result builder failed", File.ReadAllText(Assert.Single(ReportFiles)));
+    }
 }

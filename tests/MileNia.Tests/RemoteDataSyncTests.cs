@@ -5,6 +5,7 @@ using MileNia.Logic.Engine.StrategyRules.SystemRules;
 using MileNia.Logic.Services.RemoteData;
 using MileNia.Shared;
 using MileNia.Shared.Api;
+using MileNia.Shared.ExceptionReporting;
 using MileNia.Shared.SQLite;
 using WebService;
 
@@ -139,5 +140,16 @@ public sealed class RemoteDataSyncTests : IDisposable
 
         await context.Resolve<ILicenseService>().RefreshLicenseAsync();
         Assert.Equal((false, LicenseValidationStatus.ServerRejected), (context.Resolve<ILicenseService>().License.IsValid, context.Resolve<ILicenseService>().License.ValidationResult));
+    }
+
+    [Fact]
+    public async Task AnErrorReportSentToTheWebServiceIsKeptThere()
+    {
+        Assert.True(await context.Resolve<IExceptionReportingService>().SendExceptionToWebServiceAsync(new InvalidOperationException("Result builder failed"), "me@example.com"));
+
+        var report = File.ReadAllText(Assert.Single(Directory.GetFiles(Path.Combine(serviceData, "exceptionreports"))));
+        Assert.Contains("Result builder failed", report);
+        Assert.Contains("me@example.com", report);
+        Assert.Empty(Directory.GetFiles(dataPath, "ExceptionReport-*"));
     }
 }

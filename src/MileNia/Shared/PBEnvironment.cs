@@ -24,4 +24,11 @@ internal sealed class PBEnvironment : IPBEnvironment
     internal static PBEnvironment FromEnvironmentVariables() => new(
         Environment.GetEnvironmentVariable("MILENIA_HOST") ?? ApiConstants.Host,
         Environment.GetEnvironmentVariable("MILENIA_DATA_PATH") ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "MileNia"));
+
+    /// <summary>
+    /// How often the auto-trade job looks for strategies that are due: the setting
+    /// MILENIA_AUTO_TRADE_INTERVAL in seconds, by default 60.
+    /// </summary>
+    internal static TimeSpan AutoTradeIntervalFromEnvironmentVariable()
+        => TimeSpan.FromSeconds(int.TryParse(Environment.GetEnvironmentVariable("MILENIA_AUTO_TRADE_INTERVAL"), out var seconds) ? seconds : 60);
 }

@@ -3,10 +3,13 @@ using MileNia.Logic.DataAccess.Repositories;
 using MileNia.Logic.Engine.DataIO;
 using MileNia.Logic.Engine.Services;
 using MileNia.Logic.Engine.Services.Strategy;
+using MileNia.Logic.Services;
 using MileNia.Logic.Services.RemoteData;
+using MileNia.Logic.Services.Trading;
 using MileNia.Shared;
 using MileNia.Shared.ExceptionReporting;
 using MileNia.Shared.Exceptions;
+using MileNia.Shared.Messaging;
 using MileNia.Shared.Net;
 using MileNia.Shared.SQLite;
 
@@ -37,8 +40,8 @@ internal sealed class ApplicationContext : IApplicationContext
         builder.Register(c => new FatalExceptionHandler(c.Resolve<IApplicationVersionProvider>(), c.Resolve<IAppLogger>())).As<ExceptionHandlerBase>();
         builder.Register(c => new RenderFailureHandler(c.Resolve<IApplicationVersionProvider>(), c.Resolve<IAppLogger>())).As<ExceptionHandlerBase>();
         builder.Register(c => new FullDiskExceptionHandler(c.Resolve<IApplicationVersionProvider>(), c.Resolve<IAppLogger>())).As<ExceptionHandlerBase>();
-        builder.Register(c => new ExceptionReportingService(c.Resolve<IEnumerable<ExceptionHandlerBase>>(), c.Resolve<IPBEnvironment>(), c.Resolve<IApplicationVersionProvider>(), c.Resolve<IAppLogger>()))
-            .As<IExceptionReportingService>().SingleInstance();
+        builder.Register(c => new ExceptionReportingService(c.Resolve<IEnumerable<ExceptionHandlerBase>>(), c.Resolve<IPBEnvironment>(), c.Resolve<IApplicationVersionProvider>(), c.Resolve<IAppLogger>(),
+                c.Resolve<IPBApiClient>())).As<IExceptionReportingService>().SingleInstance();
 
         builder.Register(c => new SqliteDataStore(c.Resolve<IPBEnvironment>())).AsSelf().SingleInstance();
         builder.Register(c => new EntityRepositories(c.Resolve<SqliteDataStore>())).As<IEntityRepositories>().SingleInstance();
@@ -60,6 +63,22 @@ internal sealed class ApplicationContext : IApplicationContext
         builder.Register(c => new StrategyDateService(c.Resolve<ITradingDateService>())).As<IStrategyDateService>().SingleInstance();
         builder.Register(c => new BacktestRunner(c.Resolve<IStrategyDateService>(), c.Resolve<IHistoricDataIOService>(), c.Resolve<ITradingDateService>(), c.Resolve<ILicenseService>().License))
             .As<IBacktestRunner>();
+
+        // The auto-trade runs.
+        builder.Register(_ => new MessageBroker()).As<IMessageBroker>().SingleInstance();
+        builder.Register(_ => new AppStateManagerService()).As<IAppStateManagerService>().SingleInstance();
+        builder.Register(c => new TradingStrategyConfigurationService(c.Resolve<IEntityRepositories>().TradingStrategyConfigurationEntityRepository, c.Resolve<ITradingDateService>()))
+            .As<ITradingStrategyConfigurationService>().SingleInstance();
+        builder.Register(c => new BacktestExecutorFactory(c.Resolve<Func<IBacktestRunner>>())).As<IBacktestExecutorFactory>();
+        builder.Register(_ => new StrategyExecutionExceptionFactory()).As<IStrategyExecutionExceptionFactory>();
+        builder.Register(c => new MailService(c.Resolve<IApplicationSettings>())).As<IMailService>();
+        builder.Register(c => new PortfolioBacktestRunner(c.Resolve<IBacktestExecutorFactory>(), c.Resolve<ITradingStrategyConfigurationService>(), c.Resolve<IStrategyExecutionExceptionFactory>(),
+            c.Resolve<IApplicationSettings>(), c.Resolve<IMessageBroker>(), c.Resolve<IAppLogger>(), c.Resolve<IAppStateManagerService>(), c.Resolve<IMailService>(),
+            c.Resolve<IExceptionReportingService>())).AsSelf();
+        builder.Register(c => new AutoTradeJob(c.Resolve<ITradingStrategyConfigurationService>(), c.Resolve<IStrategyRepository>(), c.Resolve<PortfolioBacktestRunner>())).AsSelf().ExternallyOwned();
+        builder.Register(c => new JobFactory(c.Resolve<Func<AutoTradeJob>>())).As<IJobFactory>();
+        builder.Register(c => new ScheduledJobHost(c.Resolve<IJobFactory>(), PBEnvironment.AutoTradeIntervalFromEnvironmentVariable(), c.Resolve<IExceptionReportingService>()))
+            .As<IScheduledJobHost>().ExternallyOwned();
 
         return new ApplicationContext(builder.Build());
     }

@@ -2,4 +2,5 @@ namespace MileNia.Shared.Email;
 
 internal sealed class EmailAddress
 {
+    public string Address { get; set; }
 }

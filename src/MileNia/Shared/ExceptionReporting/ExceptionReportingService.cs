@@ -1,4 +1,6 @@
+using MileNia.Shared.ExceptionReporting.Diagnostics;
 using MileNia.Shared.Exceptions;
+using MileNia.Shared.Net;
 using MileNia.Shared.Messaging;
 
 namespace MileNia.Shared.ExceptionReporting;
@@ -13,18 +15,42 @@ internal sealed class ExceptionReportingService : IExceptionReportingService
     private readonly IPBEnvironment environment;
     private readonly IApplicationVersionProvider versionProvider;
     private readonly IAppLogger logger;
+    private readonly IPBApiClient apiClient;
 
-    internal ExceptionReportingService(IEnumerable<ExceptionHandlerBase> handlers, IPBEnvironment environment, IApplicationVersionProvider versionProvider, IAppLogger logger)
+    internal ExceptionReportingService(IEnumerable<ExceptionHandlerBase> handlers, IPBEnvironment environment, IApplicationVersionProvider versionProvider, IAppLogger logger, IPBApiClient apiClient)
     {
         this.handlers = handlers.ToList();
         this.environment = environment;
         this.versionProvider = versionProvider;
         this.logger = logger;
+        this.apiClient = apiClient;
     }
 
     public LicenseInfo GetLicense() => throw new NotSupportedException();
 
-    public Task<bool> SendExceptionToWebServiceAsync(Exception exception, string emailAddress = null, string extraInfo = null) => throw new NotSupportedException();
+    /// <summary>
+    /// A report that cannot be sent is saved to a file and logged.
+    /// </summary>
+    public async Task<bool> SendExceptionToWebServiceAsync(Exception exception, string emailAddress = null, string extraInfo = null)
+    {
+        var report = new ExceptionReport
+        {
+            Version = versionProvider.GetCurrentVersionAsRevisionString(),
+            MachineName = environment.MachineName,
+            TimeUtc = DateTime.UtcNow,
+            Exception = exception.ToString(),
+            EmailAddress = emailAddress,
+            ExtraInfo = extraInfo,
+        };
+        if ((await apiClient.PostAsync("exceptionreports", report, CancellationToken.None)).Failure is not { } failure)
+        {
+            return true;
+        }
+
+        var reportPath = SaveExceptionToFile(exception);
+        await logger.ErrorAsync(exception, "Could not send the error report ({0}), reported in {1}", failure.Message, reportPath);
+        return false;
+    }
 
     public string SaveExceptionToFile(Exception exception)
     {

@@ -18,7 +18,7 @@ internal sealed class SqliteDataStore
     [
         "MetaData", "Instrument", "HistoricCotData", "ReleaseNote", "LicensedStrategy", "Portfolio",
         "IndicatorDataSource", "InstrumentHistoricDataConfiguration", "RemoteData", "SystemSetting",
-        "Strategy", "HistoricEodData", "InstrumentRemoteHistoricDataUpdate",
+        "Strategy", "HistoricEodData", "InstrumentRemoteHistoricDataUpdate", "TradingStrategyConfiguration",
     ];
 
     private readonly string connectionString;

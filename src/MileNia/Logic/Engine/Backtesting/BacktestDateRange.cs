@@ -4,15 +4,17 @@ namespace MileNia.Logic.Engine.Backtesting;
 
 /// <summary>
 /// The trading dates of a backtest: a lookback of LookbackOffset dates, in which the rules take in
-/// prices, then the dates it trades on. The date after the last one is the next weekday.
+/// prices, then the dates it trades on, and the trading date after the last one.
 /// </summary>
 internal sealed class BacktestDateRange : IBacktestDateRange
 {
     private readonly IReadOnlyList<DateTime> tradingDates;
+    private readonly DateTime nextTradingDate;
 
-    internal BacktestDateRange(IReadOnlyList<DateTime> tradingDates, int lookbackOffset)
+    internal BacktestDateRange(IReadOnlyList<DateTime> tradingDates, int lookbackOffset, DateTime nextTradingDate)
     {
         this.tradingDates = tradingDates;
+        this.nextTradingDate = nextTradingDate;
         LookbackOffset = lookbackOffset;
     }
 
@@ -25,21 +27,7 @@ internal sealed class BacktestDateRange : IBacktestDateRange
 
     public IBacktestDateRangeEnumerator GetEnumerator() => new Enumerator(this);
 
-    private DateTime NextDate(int index)
-    {
-        if (index + 1 < tradingDates.Count)
-        {
-            return tradingDates[index + 1];
-        }
-
-        var next = EndDate.AddDays(1);
-        while (next.DayOfWeek is DayOfWeek.Saturday or DayOfWeek.Sunday)
-        {
-            next = next.AddDays(1);
-        }
-
-        return next;
-    }
+    private DateTime NextDate(int index) => index + 1 < tradingDates.Count ? tradingDates[index + 1] : nextTradingDate;
 
     private sealed class Enumerator(BacktestDateRange range) : IBacktestDateRangeEnumerator
     {

@@ -39,6 +39,6 @@ internal sealed class StrategyDateService : IStrategyDateService
         }
 
         var start = Math.Max(0, first - lookbackDates);
-        return new BacktestDateRange(tradingDates.Skip(start).Take(last - start + 1).ToList(), first - start);
+        return new BacktestDateRange(tradingDates.Skip(start).Take(last - start + 1).ToList(), first - start, tradingDateService.GetNextTradingDate(tradingDates[last]));
     }
 }
