@@ -24,7 +24,7 @@ internal sealed class InstrumentRepository : IInstrumentRepository
 
     public IReadOnlyList<InstrumentEntity> AllRemote(IEnumerable<int?> remoteInstrumentIds) => throw new NotSupportedException();
 
-    public IEnumerable<InstrumentEntity> All(string symbol) => throw new NotSupportedException();
+    public IEnumerable<InstrumentEntity> All(string symbol) => store.AllBy<InstrumentEntity>(Table, nameof(InstrumentEntity.Symbol), symbol);
 
     public IEnumerable<InstrumentEntity> AllPortfolioInstruments() => throw new NotSupportedException();
 

@@ -56,7 +56,11 @@ internal sealed class InstrumentService : IInstrumentService
 
     public void DeleteInstruments(IEnumerable<IInstrument> instruments) => throw new NotSupportedException();
 
-    public OneOf<IInstrument, NotFound> IdentifyInstrument(string code, bool includeFees) => throw new NotSupportedException();
+    /// <summary>
+    /// The first stored instrument with the symbol.
+    /// </summary>
+    public OneOf<IInstrument, NotFound> IdentifyInstrument(string code, bool includeFees)
+        => instrumentRepository.All(code).Select(entity => (OneOf<IInstrument, NotFound>)new Instrument(entity)).DefaultIfEmpty(new NotFound()).First();
 
     public OneOf<IInstrument, NotFound> FindMatchingInstrument(string simplifiedInstrumentName, string sessionSymbolCode) => throw new NotSupportedException();
 

@@ -148,8 +148,7 @@ public sealed class AutoTradeTests : IDisposable
 
         await RunJobHostAsync();
 
-        using var log = new StreamReader(File.Open(Path.Combine(store.DataPath, "MileNia.log"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
-        Assert.Contains($"Email failure. The trade notification could not be mailed through localhost:{closedPort}", log.ReadToEnd());
+        Assert.Contains($"Email failure. The trade notification could not be mailed through localhost:{closedPort}", store.LogText);
         Assert.True(Configuration.NextExecutionUtc > DateTime.UtcNow);
     }
 }

@@ -28,6 +28,15 @@ internal sealed class TestStore : IDisposable
 
     internal IEntityRepositories Repositories => Context.Resolve<IEntityRepositories>();
 
+    internal string LogText
+    {
+        get
+        {
+            using var log = new StreamReader(File.Open(Path.Combine(DataPath, "MileNia.log"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
+            return log.ReadToEnd();
+        }
+    }
+
     public void Dispose()
     {
         Context.Dispose();

@@ -1,6 +1,8 @@
 using Autofac;
 using MileNia.Logic.DataAccess.Repositories;
+using MileNia.Logic.Domain.Folders;
 using MileNia.Logic.Engine.DataIO;
+using MileNia.Logic.Engine.Domain;
 using MileNia.Logic.Engine.Services;
 using MileNia.Logic.Engine.Services.Strategy;
 using MileNia.Logic.Services;
@@ -47,9 +49,11 @@ internal sealed class ApplicationContext : IApplicationContext
         builder.Register(c => new EntityRepositories(c.Resolve<SqliteDataStore>())).As<IEntityRepositories>().SingleInstance();
         builder.Register(c => c.Resolve<IEntityRepositories>().MetaDataEntityRepository).As<IMetaDataIOService>();
         builder.Register(c => new InstrumentService(c.Resolve<IEntityRepositories>().InstrumentEntityRepository)).As<IInstrumentService>().SingleInstance();
-        builder.Register(c => new StrategyRepository(c.Resolve<SqliteDataStore>(), c.Resolve<IEntityRepositories>().StrategyEntityRepository, c.Resolve<IPortfolioRepository>(), c.Resolve<IInstrumentService>()))
-            .As<IStrategyRepository>().SingleInstance();
-        builder.Register(c => new PortfolioRepository(c.Resolve<SqliteDataStore>(), c.Resolve<IInstrumentService>())).As<IPortfolioRepository>().SingleInstance();
+        builder.Register(c => new StrategyRepository(c.Resolve<SqliteDataStore>(), c.Resolve<IEntityRepositories>().StrategyEntityRepository, c.Resolve<IPortfolioRepository>(), c.Resolve<IInstrumentService>(),
+                c.Resolve<IAppLogger>())).As<IStrategyRepository>().SingleInstance();
+        builder.Register(c => new PortfolioRepository(c.Resolve<SqliteDataStore>(), c.Resolve<IInstrumentService>(), c.Resolve<IAppLogger>())).As<IPortfolioRepository>().SingleInstance();
+        builder.Register(_ => new RootFolder<IPortfolio>("Portfolios", FolderType.UserPortfolios)).As<IFolder<IPortfolio>>().SingleInstance();
+        builder.Register(_ => new RootFolder<IStrategy>("Strategies", FolderType.UserStrategies)).As<IFolder<IStrategy>>().SingleInstance();
         builder.Register(c => new ApplicationSettings(c.Resolve<SqliteDataStore>())).As<IApplicationSettings>().SingleInstance();
         builder.Register(c => new PBApiClient(c.Resolve<IPBEnvironment>())).As<IPBApiClient>().SingleInstance();
         builder.Register(c => new RemoteDataSynchronizer(c.Resolve<IPBApiClient>(), c.Resolve<IApplicationSettings>(), c.Resolve<IAppLogger>())).AsSelf().SingleInstance();

@@ -42,6 +42,11 @@ internal sealed class SqliteDataStore
             return TableNames.Length;
         });
 
+    /// <summary>
+    /// SQLite's own integrity check: "ok", or each problem it finds.
+    /// </summary>
+    internal IReadOnlyList<string> CheckIntegrity() => Read("PRAGMA integrity_check", reader => reader.GetString(0));
+
     internal Task SaveAllAsync<T>(string table, IEnumerable<T> records, Func<T, object> key)
         => Task.FromResult(Run(connection =>
         {
@@ -53,15 +58,17 @@ internal sealed class SqliteDataStore
         }));
 
     internal IReadOnlyList<T> All<T>(string table)
-        => AllWhere<T>($"SELECT Data FROM {table} ORDER BY rowid");
+        => Read($"SELECT Data FROM {table} ORDER BY rowid", Deserialize<T>);
 
     /// <summary>
     /// The records whose JSON property has the value.
     /// </summary>
     internal IReadOnlyList<T> AllBy<T>(string table, string property, object value)
-        => AllWhere<T>($"SELECT Data FROM {table} WHERE json_extract(Data, '$.' || $property) = $value ORDER BY rowid", ("$property", property), ("$value", value));
+        => Read($"SELECT Data FROM {table} WHERE json_extract(Data, '$.' || $property) = $value ORDER BY rowid", Deserialize<T>, ("$property", property), ("$value", value));
 
-    private IReadOnlyList<T> AllWhere<T>(string commandText, params (string Name, object? Value)[] parameters)
+    private static T Deserialize<T>(SqliteDataReader reader) => JsonConvert.DeserializeObject<T>(reader.GetString(0))!;
+
+    private IReadOnlyList<T> Read<T>(string commandText, Func<SqliteDataReader, T> read, params (string Name, object? Value)[] parameters)
         => Run(connection =>
         {
             using var command = Command(connection, commandText, parameters);
@@ -69,7 +76,7 @@ internal sealed class SqliteDataStore
             var records = new List<T>();
             while (reader.Read())
             {
-                records.Add(JsonConvert.DeserializeObject<T>(reader.GetString(0))!);
+                records.Add(read(reader));
             }
 
             return records;
