@@ -18,28 +18,13 @@ internal sealed class SimpleMovingAveragePositionWorker : IEntryFilterRuleWorker
 
     public Func<IOhlcvAdjusted, bool> CreateSetPositionEntryFilterMethod(IInstrument instrument)
     {
-        var average = CreateMovingAverage();
-        return eodData => eodData.AdjustedClose > average(eodData);
+        var closes = RecentCloses.Over(period);
+        return eodData => eodData.AdjustedClose > closes(eodData).Average();
     }
 
     public Func<IOhlcvAdjusted, bool> CreateSetPositionExitFilterMethod(IInstrument instrument)
     {
-        var average = CreateMovingAverage();
-        return eodData => eodData.AdjustedClose < average(eodData);
-    }
-
-    private Func<IOhlcvAdjusted, double> CreateMovingAverage()
-    {
-        var closes = new Queue<double>();
-        return eodData =>
-        {
-            closes.Enqueue(eodData.AdjustedClose);
-            if (closes.Count > period)
-            {
-                closes.Dequeue();
-            }
-
-            return closes.Average();
-        };
+        var closes = RecentCloses.Over(period);
+        return eodData => eodData.AdjustedClose < closes(eodData).Average();
     }
 }

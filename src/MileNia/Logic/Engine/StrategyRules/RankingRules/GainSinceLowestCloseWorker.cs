@@ -24,17 +24,8 @@ internal sealed class GainSinceLowestCloseWorker : IScoreRuleWorker
 
     public Action<IOhlcvAdjusted> CreateCalculateScoreMethod(int index, IInstrument instrument)
     {
-        var closes = new Queue<double>();
-        return eodData =>
-        {
-            closes.Enqueue(eodData.AdjustedClose);
-            if (closes.Count > period)
-            {
-                closes.Dequeue();
-            }
-
-            gains[index] = eodData.AdjustedClose / closes.Min() - 1;
-        };
+        var closes = RecentCloses.Over(period);
+        return eodData => gains[index] = eodData.AdjustedClose / closes(eodData).Min() - 1;
     }
 
     /// <summary>
