@@ -29,6 +29,5 @@ internal static class BrokerOrderStatusExtensions
 		=> a is IBBrokerOrderStatus.PendingApproval
 		or IBBrokerOrderStatus.Pending
 		or IBBrokerOrderStatus.Sent
-		or IBBrokerOrderStatus.PartiallyExecuted
-		or IBBrokerOrderStatus.Rejected;
+		or IBBrokerOrderStatus.PartiallyExecuted;
 }

@@ -9,7 +9,7 @@ public class BrokerOrderStatusExtensionsTests
         { "in range", BrokerOrderStatusExtensions.IsInRange, [ApiCancelled, Cancelled] },
         { "new or closed", BrokerOrderStatusExtensions.IsNewOrClosed, [Unknown, PendingApproval] },
         { "new, closed or done", BrokerOrderStatusExtensions.IsNewOrClosedOrDone, [Unknown, PendingApproval, PendingCancel] },
-        { "active", BrokerOrderStatusExtensions.IsActiveOrder, [PendingApproval, Pending, Sent, PartiallyExecuted, Rejected] },
+        { "active", BrokerOrderStatusExtensions.IsActiveOrder, [PendingApproval, Pending, Sent, PartiallyExecuted] },
     };
 
     [Theory]
