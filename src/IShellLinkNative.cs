@@ -8,9 +8,9 @@ interface IShellLinkNative
 {
     /// <summary>
     /// Each StringBuilder must have at least cch characters of capacity, because cch tells native
-    /// code the buffer size.
+    /// code the buffer size. pfd is IntPtr.Zero, or a buffer that holds a whole WIN32_FIND_DATAW.
     /// </summary>
-    void GetPath([Out, MarshalAs(UnmanagedType.LPWStr)] System.Text.StringBuilder pszFile, int cch, out IntPtr pfd, int fFlags);
+    void GetPath([Out, MarshalAs(UnmanagedType.LPWStr)] System.Text.StringBuilder pszFile, int cch, IntPtr pfd, int fFlags);
     void GetIDList(out IntPtr ppidl);
     void SetIDList(IntPtr pidl);
     void GetDescription([Out, MarshalAs(UnmanagedType.LPWStr)] System.Text.StringBuilder pszName, int cch);
