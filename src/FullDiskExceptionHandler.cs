@@ -5,18 +5,31 @@ using MileNia.Shared.SQLite;
 
 internal sealed class FullDiskExceptionHandler : ExceptionHandlerBase
 {
-    internal FullDiskExceptionHandler(IApplicationVersionProvider versionProvider, IAppLogger logger) : base(versionProvider, logger)
+    private readonly SqliteDataStore store;
+
+    internal FullDiskExceptionHandler(IApplicationVersionProvider versionProvider, IAppLogger logger, SqliteDataStore store) : base(versionProvider, logger)
     {
+        this.store = store;
     }
 
     internal override async Task<bool> HandleExceptionAsync(Exception exception)
     {
         if (IsExceptionSupported(exception))
         {
-            await ShowErrorMessageAsync(@"My database file is full! To resolve this issue, I need to vacuum my database.
+            if (await ShowErrorMessageAsync(@"My database file is full! To resolve this issue, I need to vacuum my database.
 Would you like me to vacuum my database?", @"This will compact my database files into
 the smallest size possible, making more space
-on your computer's hard drive.");
+on your computer's hard drive."))
+            {
+                try
+                {
+                    store.Vacuum();
+                }
+                catch (SqliteWrapperException)
+                {
+                    // A disk too full for the vacuum leaves the store as it was.
+                }
+            }
 
             // Returns true whatever the user answers, so callers stop passing this error on.
             return true;

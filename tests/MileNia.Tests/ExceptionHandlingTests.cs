@@ -14,6 +14,7 @@ public sealed class ExceptionHandlingTests : IDisposable
     private readonly ApplicationContext context;
     private readonly StringWriter errorOutput = new();
     private readonly TextWriter originalError = Console.Error;
+    private readonly TextReader originalInput = Console.In;
 
     public ExceptionHandlingTests()
     {
@@ -24,6 +25,7 @@ public sealed class ExceptionHandlingTests : IDisposable
     public void Dispose()
     {
         Console.SetError(originalError);
+        Console.SetIn(originalInput);
         context.Dispose();
         Directory.Delete(dataPath, true);
     }
@@ -55,13 +57,25 @@ public sealed class ExceptionHandlingTests : IDisposable
     }
 
     [Fact]
-    public async Task FullDiskAndSqliteFullShowTheVacuumMessageAndAreHandled()
+    public async Task FullDiskAndSqliteFullAreHandledAndVacuumTheStoreWhenTheUserAgrees()
     {
+        var store = context.Resolve<SqliteDataStore>();
+        store.Open();
+        await store.SaveAllAsync("SystemSetting", [new string('x', 100_000)], _ => "Large");
+        store.Delete("SystemSetting", "Large");
+        var file = new FileInfo(Path.Combine(dataPath, SqliteDataStore.FileName));
+        var sizeBefore = file.Length;
+        Console.SetIn(new StringReader($"n{Environment.NewLine}y{Environment.NewLine}"));
+
         await HandleAsync(new Exception("save failed", new IOException("There is not enough space on the disk.", unchecked((int)0x80070070))));
+        file.Refresh();
+        Assert.Equal(sizeBefore, file.Length);
         await HandleAsync(new SqliteWrapperException(new SqliteException("database or disk is full", 13)));
 
         Assert.Equal(2, errorOutput.ToString().Split(VacuumMessage).Length - 1);
         Assert.Empty(ReportFiles);
+        file.Refresh();
+        Assert.True(file.Length < sizeBefore);
     }
 
     [Fact]

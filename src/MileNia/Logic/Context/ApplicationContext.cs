@@ -41,7 +41,7 @@ internal sealed class ApplicationContext : IApplicationContext
         // The order of registration is the order of the exception handler chain.
         builder.Register(c => new FatalExceptionHandler(c.Resolve<IApplicationVersionProvider>(), c.Resolve<IAppLogger>())).As<ExceptionHandlerBase>();
         builder.Register(c => new RenderFailureHandler(c.Resolve<IApplicationVersionProvider>(), c.Resolve<IAppLogger>())).As<ExceptionHandlerBase>();
-        builder.Register(c => new FullDiskExceptionHandler(c.Resolve<IApplicationVersionProvider>(), c.Resolve<IAppLogger>())).As<ExceptionHandlerBase>();
+        builder.Register(c => new FullDiskExceptionHandler(c.Resolve<IApplicationVersionProvider>(), c.Resolve<IAppLogger>(), c.Resolve<SqliteDataStore>())).As<ExceptionHandlerBase>();
         builder.Register(c => new ExceptionReportingService(c.Resolve<IEnumerable<ExceptionHandlerBase>>(), c.Resolve<IPBEnvironment>(), c.Resolve<IApplicationVersionProvider>(), c.Resolve<IAppLogger>(),
                 c.Resolve<IPBApiClient>())).As<IExceptionReportingService>().SingleInstance();
 

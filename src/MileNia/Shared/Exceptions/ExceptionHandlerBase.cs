@@ -37,8 +37,12 @@ internal abstract class ExceptionHandlerBase
         ShutdownSource.Cancel();
     }
 
-    protected async Task ShowErrorMessageAsync(string message, string detail)
+    /// <summary>
+    /// Shows the question with its detail and gives the user's answer: true for yes.
+    /// </summary>
+    protected async Task<bool> ShowErrorMessageAsync(string message, string detail)
     {
-        await Console.Error.WriteLineAsync($"{message}{Environment.NewLine}{detail}");
+        await Console.Error.WriteLineAsync($"{message}{Environment.NewLine}{detail}{Environment.NewLine}(y/n)");
+        return (await Console.In.ReadLineAsync())?.Trim().ToLowerInvariant() is "y" or "yes";
     }
 }

@@ -101,6 +101,11 @@ internal sealed class SqliteDataStore
             return Convert.ToInt32(command.ExecuteScalar());
         });
 
+    /// <summary>
+    /// Compacts the file to the smallest size its records need.
+    /// </summary>
+    internal void Vacuum() => Run(connection => Execute(connection, "VACUUM"));
+
     internal void Delete(string table, object key)
         => Run(connection => Execute(connection, $"DELETE FROM {table} WHERE Key = $key", ("$key", key.ToString())));
 
