@@ -72,9 +72,9 @@ internal sealed class PortfolioBacktestRunner
                         await strategyService.RescheduleForNextExecutionAsync(strategy);
                     }
 
-                    // The count is read before the increment, so with 4 strategies the reports are
-                    // 0, 0.25, 0.5 and 0.75. Completed then sends 1.0.
-                    double developmentProgress = (backtestCompletedCount++ / (double)request.Strategies.Count);
+                    // The count is read after the increment, so with 4 strategies the reports are
+                    // 0.25, 0.5, 0.75 and 1.0. Completed then sends 1.0.
+                    double developmentProgress = (++backtestCompletedCount / (double)request.Strategies.Count);
                     await messageBroker.PublishAsync(new ProgressMessage(ProcessStage.Progress, developmentProgress, request.Strategies));
                 }
 

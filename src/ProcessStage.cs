@@ -4,7 +4,7 @@
 internal enum ProcessStage
 {
     /// <summary>
-    /// Values run from 0 to 5 and match their stage number.
+    /// Stage values run from 0 to 5 and match their stage number.
     /// </summary>
     Stage0 = 0,
     Stage1 = 1,

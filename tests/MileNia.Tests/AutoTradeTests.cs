@@ -89,7 +89,7 @@ public sealed class AutoTradeTests : IDisposable
 
         await RunJobHostAsync();
 
-        Assert.Equal([(ProcessStage.Progress, 0.1), (ProcessStage.Progress, 0), (ProcessStage.Completed, 1.0)], progress);
+        Assert.Equal([(ProcessStage.Progress, 0.1), (ProcessStage.Progress, 1.0), (ProcessStage.Completed, 1.0)], progress);
         Assert.Equal(NextWeekday(scheduled.Date) + scheduled.TimeOfDay, Configuration.NextExecutionUtc);
         var body = Assert.Single(MailBodies);
         Assert.Contains("Rotation", body);
