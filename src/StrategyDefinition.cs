@@ -165,7 +165,7 @@ internal sealed class StrategyDefinition : IStrategyRuleBased
 
     public bool Equals(IStrategy? other) => MatchesStrategy(other);
 
-    public override bool Equals(Object? other) => Equals(other as IStrategy);
+    public override bool Equals(Object? other) => other is IStrategy strategy && Equals(strategy);
 
     /// <summary>
     /// Every instance hashes to 0, the same as StrategyId, so hashing agrees with Equals, which
