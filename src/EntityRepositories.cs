@@ -75,7 +75,7 @@ internal sealed class EntityRepositories : IEntityRepositories
 
     public ISerializedLicensedStrategyRepository SerializedLicensedStrategyEntityRepository => throw new NotSupportedException();
 
-    public IStrategyRepository2 StrategyEntityRepository { get; }
+    public IStrategyEntityRepository StrategyEntityRepository { get; }
 
     public IStrategyCurrentOrderRepository StrategyCurrentOrderEntityRepository => throw new NotSupportedException();
 
@@ -91,7 +91,7 @@ internal sealed class EntityRepositories : IEntityRepositories
 
     public ISystemSettingEntityRepository SystemSettingEntityRepository => throw new NotSupportedException();
 
-    public ITradingAccountRepository2 TradingAccountEntityRepository => throw new NotSupportedException();
+    public ITradingAccountEntityRepository TradingAccountEntityRepository => throw new NotSupportedException();
 
     public ITradingSettingRepository TradingSettingEntityRepository => throw new NotSupportedException();
 

@@ -38,7 +38,7 @@ internal interface IEntityRepositories {
 	IReleaseNoteRepository ReleaseNoteEntityRepository { get; }
 	IRemoteDataRepository RemoteDataEntityRepository { get; }
 	ISerializedLicensedStrategyRepository SerializedLicensedStrategyEntityRepository { get; }
-	IStrategyRepository2 StrategyEntityRepository { get; }
+	IStrategyEntityRepository StrategyEntityRepository { get; }
 	IStrategyCurrentOrderRepository StrategyCurrentOrderEntityRepository { get; }
 	IStrategyCurrentPositionRepository StrategyCurrentPositionEntityRepository { get; }
 	IStrategyCurrentPositionDataEntityRepository StrategyCurrentPositionDataEntityRepository { get; }
@@ -53,7 +53,7 @@ internal interface IEntityRepositories {
 	/// </summary>
 	IStrategyInputRepository StrategyTradeSignalEntityRepository { get; }
 	ISystemSettingEntityRepository SystemSettingEntityRepository { get; }
-	ITradingAccountRepository2 TradingAccountEntityRepository { get; }
+	ITradingAccountEntityRepository TradingAccountEntityRepository { get; }
 	ITradingSettingRepository TradingSettingEntityRepository { get; }
 	ITradingStrategyConfigurationEntityRepository TradingStrategyConfigurationEntityRepository { get; }
 	IUserSettingEntityRepository UserSettingEntityRepository { get; }

@@ -6,7 +6,7 @@ using OneOf.Types;
 /// <summary>
 /// Strategies in the local store, one per strategy id.
 /// </summary>
-internal sealed class StrategyEntityRepository : IStrategyRepository2
+internal sealed class StrategyEntityRepository : IStrategyEntityRepository
 {
     private const string Table = "Strategy";
 

@@ -18,12 +18,12 @@ internal sealed class StrategyRepository : IStrategyRepository
     private const string BenchmarkProperty = "Benchmark";
 
     private readonly SqliteDataStore store;
-    private readonly IStrategyRepository2 strategyEntityRepository;
+    private readonly IStrategyEntityRepository strategyEntityRepository;
     private readonly IPortfolioRepository portfolioRepository;
     private readonly IInstrumentService instrumentService;
     private readonly IAppLogger logger;
 
-    internal StrategyRepository(SqliteDataStore store, IStrategyRepository2 strategyEntityRepository, IPortfolioRepository portfolioRepository, IInstrumentService instrumentService, IAppLogger logger)
+    internal StrategyRepository(SqliteDataStore store, IStrategyEntityRepository strategyEntityRepository, IPortfolioRepository portfolioRepository, IInstrumentService instrumentService, IAppLogger logger)
     {
         this.store = store;
         this.strategyEntityRepository = strategyEntityRepository;

@@ -4,7 +4,7 @@ using MileNia.Shared.SQLite.Data;
 /// <summary>
 /// Describes an in-memory data repository for strategies.
 /// </summary>
-internal interface IStrategyRepository2 : IEntityMemoryRepository<StrategyEntity, int>
+internal interface IStrategyEntityRepository : IEntityMemoryRepository<StrategyEntity, int>
 {
     bool AllowWrites { get; set; }
 

@@ -4,7 +4,7 @@ using MileNia.Shared.SQLite.Data;
 /// <summary>
 /// Describes an in-memory data repository for trading accounts.
 /// </summary>
-internal interface ITradingAccountRepository2 : IEntityMemoryRepository<TradingAccountEntity, int>
+internal interface ITradingAccountEntityRepository : IEntityMemoryRepository<TradingAccountEntity, int>
 {
     Task SaveAsync(TradingAccountEntity entity);
 
