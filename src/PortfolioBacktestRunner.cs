@@ -14,8 +14,8 @@ using MileNia.Shared.Messaging;
 internal sealed class PortfolioBacktestRunner
 {
     private readonly IAppStateManagerService appState;
-    private readonly IBacktestExecutorFactory backtestBuilder;
-    private readonly IStrategyExecutionExceptionFactory backtestExceptionPresenter;
+    private readonly IBacktestExecutorFactory backtestExecutorFactory;
+    private readonly IStrategyExecutionExceptionFactory strategyExecutionExceptionFactory;
     private readonly IExceptionReportingService exceptionReportingService;
     private readonly IAppLogger logger;
     private readonly IMailService emailNotificationService;
@@ -23,13 +23,13 @@ internal sealed class PortfolioBacktestRunner
     private readonly ITradingStrategyConfigurationService strategyService;
     private readonly IApplicationSettings applicationSettings;
 
-    internal PortfolioBacktestRunner(IBacktestExecutorFactory backtestBuilder, ITradingStrategyConfigurationService strategyService, IStrategyExecutionExceptionFactory backtestExceptionPresenter,
+    internal PortfolioBacktestRunner(IBacktestExecutorFactory backtestExecutorFactory, ITradingStrategyConfigurationService strategyService, IStrategyExecutionExceptionFactory strategyExecutionExceptionFactory,
         IApplicationSettings applicationSettings, IMessageBroker messageBroker, IAppLogger logger, IAppStateManagerService appState, IMailService emailNotificationService,
         IExceptionReportingService exceptionReportingService)
     {
-        this.backtestBuilder = backtestBuilder;
+        this.backtestExecutorFactory = backtestExecutorFactory;
         this.strategyService = strategyService;
-        this.backtestExceptionPresenter = backtestExceptionPresenter;
+        this.strategyExecutionExceptionFactory = strategyExecutionExceptionFactory;
         this.applicationSettings = applicationSettings;
         this.messageBroker = messageBroker;
         this.logger = logger;
@@ -55,7 +55,7 @@ internal sealed class PortfolioBacktestRunner
             // reaches the caller after the finally block has run.
             try
             {
-                var result = new List<IBacktestResult>();
+                var results = new List<IBacktestResult>();
 
                 await messageBroker.PublishAsync(new ProgressMessage(ProcessStage.Progress, 0.1, request.Strategies));
 
@@ -63,23 +63,22 @@ internal sealed class PortfolioBacktestRunner
 
                 foreach (var strategy in request.Strategies)
                 {
-                    var exec = await ExecuteSingleAsync(strategy, cancellationToken);
+                    var statusMessage = await ExecuteSingleAsync(strategy, cancellationToken);
                     // Only results whose status equals its default value are collected and
                     // rescheduled; the rest are skipped but still counted toward progress.
-                    if (exec.Status == default)
+                    if (statusMessage.Status == default)
                     {
-                        result.Add(exec.BacktestResult);
+                        results.Add(statusMessage.BacktestResult);
                         await strategyService.RescheduleForNextExecutionAsync(strategy);
                     }
 
                     // The count is read after the increment, so with 4 strategies the reports are
                     // 0.25, 0.5, 0.75 and 1.0. Completed then sends 1.0.
-                    double developmentProgress = (++backtestCompletedCount / (double)request.Strategies.Count);
-                    await messageBroker.PublishAsync(new ProgressMessage(ProcessStage.Progress, developmentProgress, request.Strategies));
+                    await messageBroker.PublishAsync(new ProgressMessage(ProcessStage.Progress, ++backtestCompletedCount / (double)request.Strategies.Count, request.Strategies));
                 }
 
                 // Cancellation skips the email, because it jumps past this call.
-                await HandleEmailNotificationAsync(result);
+                await HandleEmailNotificationAsync(results);
             }
             catch (BacktestResultDtoBuilderException backtestEx)
             {
@@ -103,12 +102,12 @@ internal sealed class PortfolioBacktestRunner
         {
             strategy.UpdateDateRange();
 
-            var backtest = backtestBuilder.Create(strategy);
+            var executor = backtestExecutorFactory.Create(strategy);
             var context = new BacktestExecutionContext(strategy, true, applicationSettings.TradingSettings.MergeTradeSignalsAcrossStrategies);
             var options = new BacktestOptions(BacktestExecutionMode.TradeSimulation, true, false, null);
             // Per-strategy progress is discarded; the loop in ExecuteAsync reports the overall
             // progress.
-            var taskResult = await backtest.ExecuteAsync(context, options, NullProgressMessageBroker.Default, cancellationToken);
+            var taskResult = await executor.ExecuteAsync(context, options, NullProgressMessageBroker.Default, cancellationToken);
 
             // Only the strategy currently selected in the app state has its result published.
             if (strategy.Equals(appState.CurrentStrategy))
@@ -129,7 +128,7 @@ internal sealed class PortfolioBacktestRunner
         }
         catch (Exception ex)
         {
-            throw backtestExceptionPresenter.NewStrategyExecutionException(strategy, ex);
+            throw strategyExecutionExceptionFactory.NewStrategyExecutionException(strategy, ex);
         }
     }
 
@@ -149,10 +148,10 @@ internal sealed class PortfolioBacktestRunner
         }
     }
 
-    bool ShouldSendEmailNotification(List<IBacktestResult> result)
+    bool ShouldSendEmailNotification(List<IBacktestResult> results)
     {
         // An email needs at least one collected result, notifications enabled and valid settings.
-        if (result.Count > 0 && (applicationSettings.EmailSettings.IsEmailNotificationEnabled && applicationSettings.EmailSettings.AreEmailSettingsValid))
+        if (results.Count > 0 && (applicationSettings.EmailSettings.IsEmailNotificationEnabled && applicationSettings.EmailSettings.AreEmailSettingsValid))
         {
             return true;
         }
