@@ -2,31 +2,27 @@ using MileNia.Logic.Standardization;
 
 internal static class BrokerOrderStatusExtensions
 {
-	public static bool IsCancelRequestable( this IBBrokerOrderStatus a ) 
-		=> (a is IBBrokerOrderStatus.PendingCancel || a is IBBrokerOrderStatus.ApiCancelled )
-		? true : false;
+	public static bool IsCancelRequestable( this IBBrokerOrderStatus status ) 
+		=> (status is IBBrokerOrderStatus.PendingCancel || status is IBBrokerOrderStatus.ApiCancelled );
 
-	public static bool IsInRange( this IBBrokerOrderStatus a )
-		=> (a is IBBrokerOrderStatus.ApiCancelled || a is IBBrokerOrderStatus.Cancelled)
-		? true : false;
+	public static bool IsCancelled( this IBBrokerOrderStatus status )
+		=> (status is IBBrokerOrderStatus.ApiCancelled || status is IBBrokerOrderStatus.Cancelled);
 
-	public static bool IsNewOrClosed( this IBBrokerOrderStatus a )
-		=> (a is IBBrokerOrderStatus.Unknown || a is IBBrokerOrderStatus.PendingApproval)
-		? true : false;
+	public static bool IsNewOrClosed( this IBBrokerOrderStatus status )
+		=> (status is IBBrokerOrderStatus.Unknown || status is IBBrokerOrderStatus.PendingApproval);
 
 	/// <summary>
 	/// Same set as IsNewOrClosed, plus PendingCancel.
 	/// </summary>
-	public static bool IsNewOrClosedOrDone( this IBBrokerOrderStatus a )
-		=> ( a is IBBrokerOrderStatus.Unknown || a is IBBrokerOrderStatus.PendingApproval || a is IBBrokerOrderStatus.PendingCancel )
-		? true : false;
+	public static bool IsNewOrClosedOrDone( this IBBrokerOrderStatus status )
+		=> ( status is IBBrokerOrderStatus.Unknown || status is IBBrokerOrderStatus.PendingApproval || status is IBBrokerOrderStatus.PendingCancel );
 
 	/// <summary>
 	/// PendingApproval counts as active here and also as new or closed in IsNewOrClosed, so one
 	/// status can fall in both groups.
 	/// </summary>
-	public static bool IsActiveOrder( this IBBrokerOrderStatus a )
-		=> a is IBBrokerOrderStatus.PendingApproval
+	public static bool IsActiveOrder( this IBBrokerOrderStatus status )
+		=> status is IBBrokerOrderStatus.PendingApproval
 		or IBBrokerOrderStatus.Pending
 		or IBBrokerOrderStatus.Sent
 		or IBBrokerOrderStatus.PartiallyExecuted;

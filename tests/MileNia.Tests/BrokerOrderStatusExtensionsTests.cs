@@ -6,7 +6,7 @@ public class BrokerOrderStatusExtensionsTests
     public static TheoryData<string, Func<IBBrokerOrderStatus, bool>, IBBrokerOrderStatus[]> Groups => new()
     {
         { "cancel requestable", BrokerOrderStatusExtensions.IsCancelRequestable, [PendingCancel, ApiCancelled] },
-        { "in range", BrokerOrderStatusExtensions.IsInRange, [ApiCancelled, Cancelled] },
+        { "cancelled", BrokerOrderStatusExtensions.IsCancelled, [ApiCancelled, Cancelled] },
         { "new or closed", BrokerOrderStatusExtensions.IsNewOrClosed, [Unknown, PendingApproval] },
         { "new, closed or done", BrokerOrderStatusExtensions.IsNewOrClosedOrDone, [Unknown, PendingApproval, PendingCancel] },
         { "active", BrokerOrderStatusExtensions.IsActiveOrder, [PendingApproval, Pending, Sent, PartiallyExecuted] },
