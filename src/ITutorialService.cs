@@ -1,6 +1,5 @@
 using MileNia.Shared.Data;
 using System;
-using MileNia.Shared.Data;
 using MileNia.Shared.IO;
 using System.Collections.Generic;
 
