@@ -8,7 +8,7 @@ internal interface IMessageBoxService
     /// <summary>
     /// save-as and save are separate continuations passed in by the caller.
     /// </summary>
-    void ShowApplicationCloseConfirmationMessage(bool databasewasSaved, bool everSavedDatabase, Action saveContinuation, Action saveAsContinuation);
+    void ShowApplicationCloseConfirmationMessage(bool databaseWasSaved, bool everSavedDatabase, Action saveContinuation, Action saveAsContinuation);
     /// <summary>
     /// callback defaults to null, so callers may leave it out.
     /// </summary>
