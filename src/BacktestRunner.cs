@@ -67,7 +67,7 @@ internal sealed class BacktestRunner(
             dateRange,
             EmptyBacktestData.Empty);
 
-        var analyticsRepository = new MetricDataCollector(strategy);
+        var metricDataCollector = new MetricDataCollector(strategy);
 
         var positionHistoryTask = taskFactory.CreatePositionHistoryTask(
             executionSetup,
@@ -75,7 +75,7 @@ internal sealed class BacktestRunner(
             BacktestFlags.GetStateCode(0) != 0,
             BacktestFlags.GetStateCode(2) != 0);
 
-        positionHistoryTask.Execute(context, result, analyticsRepository, progressCallback, cancellationToken);
+        positionHistoryTask.Execute(context, result, metricDataCollector, progressCallback, cancellationToken);
 
         var strategyMetrics = new StrategyMetrics(strategy);
         var metricsTask = taskFactory.CreateMetricsTask(
@@ -84,7 +84,7 @@ internal sealed class BacktestRunner(
 
         // Runs after the position history task, receiving the same result and collector that task
         // was given.
-        metricsTask.Execute(context, result, analyticsRepository, progressCallback, cancellationToken);
+        metricsTask.Execute(context, result, metricDataCollector, progressCallback, cancellationToken);
 
         return result;
     }
